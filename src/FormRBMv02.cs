@@ -17,10 +17,7 @@ using GMap.NET.WindowsForms.Markers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
-using Windows.Networking;
-using Windows.Networking.Connectivity;
 using Windows.Devices.WiFi;
-using Windows.Security.Credentials;
 
 using System.Security.Authentication.ExtendedProtection;
 using System.Deployment.Application;
@@ -386,8 +383,6 @@ namespace pelveRel
         #endregion
 
         #region GETTERS & SETTERS
-
-        public new string PublishVersion { get { return GetDeploymentVersion(); } }
 
         public int IModoExecucao { get { return iModoExecucao; } set { iModoExecucao = value; } }
 
