@@ -206,7 +206,7 @@ namespace pelveRel
             // With no checksum byte found (a short or truncated packet), the result stays 0.
             if (iCRCRecebido != -1)
             {
-                iCRCCalculado = CalcCRC(dadosCRC, icrcPosition);
+                iCRCCalculado = cm.CalcCRC(dadosCRC, icrcPosition);
                 if (iCRCCalculado == iCRCRecebido)
                 {
                     iReturn = 1;
@@ -356,7 +356,7 @@ namespace pelveRel
             }
             if (iCRCRecebido != -1)
             {
-                iCRCCalculado = CalcCRC(dadosCRC, icrcPosition);
+                iCRCCalculado = cm.CalcCRC(dadosCRC, icrcPosition);
                 if (iCRCCalculado == iCRCRecebido)
                 {
                     iReturn = 1;
@@ -552,7 +552,7 @@ namespace pelveRel
                     }
 
                     // The checksum covers bytes 0..5 and is followed by the 128 terminator.
-                    byteTX[6] = Convert.ToByte(CalcCRC(byteTX, 6));
+                    byteTX[6] = Convert.ToByte(cm.CalcCRC(byteTX, 6));
                     byteTX[7] = 128;
                     try
                     {

@@ -582,6 +582,26 @@ namespace pelveRel
             btnStatusRun_Click(sender, e);
         }
 
+        /// <summary>
+        /// Sends the current command (iCommand) to the relay on the form's port, as ClassModule
+        /// does for the detection frame. Returns 1 once the frame was written; 0 when the port
+        /// cannot be opened (no relay found yet), after the exception is logged.
+        /// </summary>
+        private int DetectaIDProdutoComRetorno()
+        {
+            try
+            {
+                return cm.DetectaIDProdutoComRetorno(mySerialPort, iTimeOut, iCommand, 0);
+            }
+            catch (Exception ex)
+            {
+                sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
+                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
+                cm.Make_Exception_Log_Save(sMsg);
+                return 0;
+            }
+        }
+
         private void btnStatusFSave_Click(object sender, EventArgs e)
         {
             // Save device response

@@ -237,6 +237,76 @@ namespace pelveRel
             this.pnlID.BringToFront();
         }
         /// <summary>
+        /// MouseDown selects that page: the other page buttons get back their unselected look and
+        /// makeUpdateMultiPanel highlights the chosen one. MouseEnter and MouseLeave show and hide
+        /// the hover frame around the button under the mouse.
+        /// </summary>
+        private void btnPage01_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { makeSelectPage(1, sender, e); }
+
+        private void btnPage02_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { makeSelectPage(2, sender, e); }
+
+        private void btnPage03_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { makeSelectPage(3, sender, e); }
+
+        private void btnPage04_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) { makeSelectPage(4, sender, e); }
+
+        private void btnPage01_MouseEnter(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage01, true); }
+
+        private void btnPage02_MouseEnter(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage02, true); }
+
+        private void btnPage03_MouseEnter(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage03, true); }
+
+        private void btnPage04_MouseEnter(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage04, true); }
+
+        private void btnPage01_MouseLeave(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage01, false); }
+
+        private void btnPage02_MouseLeave(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage02, false); }
+
+        private void btnPage03_MouseLeave(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage03, false); }
+
+        private void btnPage04_MouseLeave(object sender, System.EventArgs e) { makeHoverFrame(this.btnPage04, false); }
+
+        private void makeSelectPage(int iButton, object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            for (int i = 1; i <= 4; i++)
+            {
+                Button btn = (Button)this.Controls[dicMenuOfButton[i]];
+                btn.Image = Properties.Resources.ButtonBackground;
+                btn.Size = new System.Drawing.Size(178, 40);
+                btn.BackColor = Color.FromArgb(255, 226, 228, 233);
+            }
+            this.iWhatButton = iButton;
+            this.makeUpdateMultiPanel(sender, e);
+        }
+
+        private void makeHoverFrame(Button btn, bool bVisible)
+        {
+            this.pbxButtonSideTop.Location = new System.Drawing.Point(12, btn.Top - 1);
+            this.pbxButtonSideLeft.Location = new System.Drawing.Point(9, btn.Top);
+            this.pbxButtonSideBottom.Location = new System.Drawing.Point(12, btn.Top + 40);
+            this.pbxButtonSideTop.Visible = bVisible;
+            this.pbxButtonSideLeft.Visible = bVisible;
+            this.pbxButtonSideBottom.Visible = bVisible;
+        }
+
+        /// <summary>
+        /// Shows the identified relay in the identification panel, and empties the panel while
+        /// nothing is identified. The serial number of equipment 132 is shown in hexadecimal, as
+        /// the report prints it.
+        /// </summary>
+        private void makeIdentificationPanel()
+        {
+            bool bShow = this.bAlreadyIdentified;
+            DataRow row = bShow ? this.dtEquipments.Rows.Find(this.EQUIPMENT) : null;
+            this.lblHardware.Text = row == null ? string.Empty : row["name"].ToString();
+            this.lblDataCalibragem.Text = bShow ? this.dCalibragem.ToShortDateString() : string.Empty;
+            this.lblVersaoFirmware.Text = bShow ? this.sFirmwareVersion : string.Empty;
+            this.lblVersaoHardware.Text = bShow ? this.sHardwareVersion : string.Empty;
+            this.lblVersaoSoftware.Text = bShow ? this.sSoftwareVersion : string.Empty;
+            this.lblNumeroSerie.Text = bShow ? (this.EQUIPMENT == 132 ? this.iNumeroSerie.ToString("X") : this.iNumeroSerie.ToString()) : string.Empty;
+            this.lblCodigoProduto.Text = bShow ? this.sProductCode : string.Empty;
+            this.lblMACAddress.Text = bShow && this.sMACAddress[0] != null ? this.MakeTheDataJoin_MAC(this.sMACAddress.ToList()) : string.Empty;
+        }
+        /// <summary>
         /// Runs every timer interval. It refreshes the clock and the live port list, fades the form
         /// in, and drives identification. Until a device is identified, it re-reads the registry
         /// and probes the ports on each tick.
@@ -375,6 +445,35 @@ namespace pelveRel
                 if (rk1 != null) rk1.Close();
                 CodeAccessPermission.RevertAssert();
             }
+        }
+        /// <summary>
+        /// The program's own settings live under HKEY_CURRENT_USER\Software\pelveRel. existRegistry
+        /// creates the key with its defaults where it is missing: "Path", the folder for the
+        /// program's files, and "LanguageNumberRBM" = "1" (Portuguese).
+        /// </summary>
+        private const string sRegistryKey = @"Software\pelveRel";
+
+        private void existRegistry()
+        {
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(sRegistryKey))
+            {
+                if (rk.GetValue("Path") == null)
+                    rk.SetValue("Path", System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "pelveRel"));
+                if (rk.GetValue("LanguageNumberRBM") == null)
+                    rk.SetValue("LanguageNumberRBM", "1");
+            }
+        }
+
+        private string readRegistry(string sName)
+        {
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(sRegistryKey))
+                return rk == null ? null : (string)rk.GetValue(sName);
+        }
+
+        private void saveRegistry(string sName, string sValue)
+        {
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(sRegistryKey))
+                rk.SetValue(sName, sValue);
         }
         /// <summary>
         /// Probes each candidate USB serial port and returns the first equipment code that appears
