@@ -26,8 +26,8 @@ namespace pelveRel.Classes
         byte[] bNumber = new byte[1];
         int iCRCRecebido = 0, iCRCCalculado = 0;
         int[] dadosCRC = new int[250];
-        string sPath131 = "C:\\Electron\\RBM\\Exception";
-        string sPath132 = "C:\\Electron\\RBM_IoT\\Exception";
+        string sPath131 = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Electron\\RBM\\Exception";
+        string sPath132 = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\Electron\\RBM_IoT\\Exception";
         private int iGetPort;
 
         public ClassModule()
