@@ -262,9 +262,9 @@ namespace pelveRel
 
             bool OK = false;
 
-            // A version between 3.0 and 4.0 (for example 3.5) matches neither branch. It is then
-            // treated as a failed read.
-            if (ftSoftwareVersion <= 3.0)
+            // The two branches split the versions as makeConnectionTX does, below 4.0 and from
+            // 4.0 on, so every version (3.5 too) is accepted on packet 0.
+            if (ftSoftwareVersion < 4.0)
             {
                 if (bVerifyPack[0])
                 {
