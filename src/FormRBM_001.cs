@@ -289,21 +289,21 @@ namespace pelveRel
         }
 
         /// <summary>
-        /// Shows the identified relay in the identification panel, and empties the panel while
-        /// nothing is identified. The serial number of equipment 132 is shown in hexadecimal, as
-        /// the report prints it.
+        /// Shows the relay that the port probe identified (its data is held by cm) in the
+        /// identification panel, and empties the panel while nothing is identified. The serial
+        /// number of equipment 132 is shown in hexadecimal, as the report prints it.
         /// </summary>
         private void makeIdentificationPanel()
         {
             bool bShow = this.bAlreadyIdentified;
             DataRow row = bShow ? this.dtEquipments.Rows.Find(this.EQUIPMENT) : null;
             this.lblHardware.Text = row == null ? string.Empty : row["name"].ToString();
-            this.lblDataCalibragem.Text = bShow ? this.dCalibragem.ToShortDateString() : string.Empty;
-            this.lblVersaoFirmware.Text = bShow ? this.sFirmwareVersion : string.Empty;
-            this.lblVersaoHardware.Text = bShow ? this.sHardwareVersion : string.Empty;
-            this.lblVersaoSoftware.Text = bShow ? this.sSoftwareVersion : string.Empty;
-            this.lblNumeroSerie.Text = bShow ? (this.EQUIPMENT == 132 ? this.iNumeroSerie.ToString("X") : this.iNumeroSerie.ToString()) : string.Empty;
-            this.lblCodigoProduto.Text = bShow ? this.sProductCode : string.Empty;
+            this.lblDataCalibragem.Text = bShow ? cm.DCalibragem.ToShortDateString() : string.Empty;
+            this.lblVersaoFirmware.Text = bShow ? cm.SFirmwareVersion : string.Empty;
+            this.lblVersaoHardware.Text = bShow ? cm.SHardwareVersion : string.Empty;
+            this.lblVersaoSoftware.Text = bShow ? cm.SSoftwareVersion : string.Empty;
+            this.lblNumeroSerie.Text = bShow ? (this.EQUIPMENT == 132 ? cm.INumeroSerie.ToString("X") : cm.INumeroSerie.ToString()) : string.Empty;
+            this.lblCodigoProduto.Text = bShow ? cm.SProductCode : string.Empty;
             this.lblMACAddress.Text = bShow && this.sMACAddress[0] != null ? this.MakeTheDataJoin_MAC(this.sMACAddress.ToList()) : string.Empty;
         }
         /// <summary>
