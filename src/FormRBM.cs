@@ -631,6 +631,46 @@ namespace pelveRel
         }
 
         /// <summary>
+        /// Writes the rows of dtValues to the relay as one frame: 200, the write command of the
+        /// part (startIndex, 1 for dtCMD01_02, whose read is command 2), the number of data bytes,
+        /// the data, CRC and 128. An 8-bit row is one byte; a 16-bit row is laid out low byte
+        /// first by Save8Bits. Mode 0 writes the frame byte by byte, as ClassModule does, and any
+        /// other mode writes it in a single call.
+        /// </summary>
+        private void makesAssemblyGlobalProtocol(int iModoTransmissao, int startIndex, DataTable dtValues)
+        {
+            listDadosBinario.Clear();
+            foreach (DataRow dr in dtValues.Rows)
+            {
+                string sBinary = dr["BinaryValue"].ToString();
+                if (sBinary.Length > 8) Save8Bits(sBinary); else listDadosBinario.Add(sBinary);
+            }
+
+            Array.Clear(byteTX, 0, 250);
+            byteTX[0] = 200;
+            byteTX[1] = startIndex;
+            byteTX[2] = listDadosBinario.Count;
+            for (int i = 0; i < listDadosBinario.Count; i++) byteTX[3 + i] = Convert.ToInt32(listDadosBinario[i], 2);
+            int iCRC = 3 + listDadosBinario.Count;
+            byteTX[iCRC] = cm.CalcCRC(byteTX, iCRC);
+            byteTX[iCRC + 1] = 128;
+
+            if (!mySerialPort.IsOpen) mySerialPort.Open();
+
+            byte[] bFrame = new byte[iCRC + 2];
+            for (int i = 0; i < bFrame.Length; i++) bFrame[i] = Convert.ToByte(byteTX[i]);
+
+            if (iModoTransmissao == 0)
+            {
+                for (int i = 0; i < bFrame.Length; i++) mySerialPort.Write(bFrame, i, 1);
+            }
+            else
+            {
+                mySerialPort.Write(bFrame, 0, bFrame.Length);
+            }
+        }
+
+        /// <summary>
         /// Fills dtValues in the order the unit expects: relays, address, protocol, parity, speed,
         /// protection, a 16-bit password, and, for firmware 3.0 and later, fault signalling. This
         /// matches the row order read back in the receive handler.
