@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -52,8 +53,15 @@ namespace pelveRel.Tests
             return true;
         }
 
-        public static FormRBM StartForm(bool bTimerRuns = true)
+        /// <summary>
+        /// Starts the form as the program does, in the language saved for it: Portuguese unless
+        /// the test names another, or the one left by the last start when sLanguage is null.
+        /// </summary>
+        public static FormRBM StartForm(bool bTimerRuns = true, string sLanguage = "1")
         {
+            if (sLanguage != null)
+                using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\pelveRel"))
+                    rk.SetValue("LanguageNumberRBM", sLanguage);
             FormRBM form = new FormRBM();
             form.Show();
             if (!bTimerRuns)
@@ -120,6 +128,16 @@ namespace pelveRel.Tests
                 else
                     f.DialogResult = DialogResult.Cancel;
             }
+        }
+
+        /// <summary>Picks a file in a file dialog: its full path and the filter by number.</summary>
+        public static void ChooseFile(Form f, string sPath, int iFilter = 1)
+        {
+            ComboBox[] combos = f.Controls.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ToArray();
+            ComboBox cmbType = combos.Single(c => c.Items.Count > 0 && c.Items[0].ToString().Contains("("));
+            cmbType.SelectedIndex = iFilter - 1;
+            combos.Single(c => c != cmbType).Text = sPath;
+            f.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         }
 
         public static bool IsMessageBox(Form f)

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -101,6 +103,22 @@ namespace pelveRel.Tests
         }
 
         [Fact]
+        public void SaveStatus_WritesTheStatusTextToTheChosenFile()
+        {
+            string sFile = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".RBM");
+            using (Relay relay = new Relay())
+            using (Dialogs dialogs = new Dialogs().Answer(f => Dialogs.ChooseFile(f, sFile)))
+            using (FormRBM form = Ui.StartFormWithRelay())
+            {
+                Ui.Get<Button>(form, "btnStatusRun").PerformClick();
+                Ui.Get<Button>(form, "btnStatusFSave").PerformClick();
+                string[] asLines = Ui.Get<TextBox>(form, "txtResult").Lines;
+                Assert.Contains(": Líquido detectado", asLines[5]);
+                Assert.Equal(string.Concat(asLines.Select(l => l + "\r\n")), File.ReadAllText(sFile));
+            }
+        }
+
+        [Fact]
         public void ReadStatus_WithoutARelayStopsAndLogsTheClosedPort()
         {
             using (Dialogs dialogs = new Dialogs())
@@ -110,6 +128,42 @@ namespace pelveRel.Tests
                 Ui.Get<Button>(form, "btnStatusRun").PerformClick();
                 Assert.Equal(string.Empty, Ui.Get<TextBox>(form, "txtResult").Text);
                 Assert.Contains("Ocorreu uma exceção.", dialogs.Messages.Single());
+            }
+        }
+
+        [Fact]
+        public void VerificaPacote_ReadsBothIdentificationFormsAndRefusesABadCrc()
+        {
+            using (FormRBM form = new FormRBM())
+            {
+                byte[] frame = ClassesTests.Frame(0, ClassesTests.Identification(131, 31));
+                Assert.Equal(1, form.VerificaPacote(frame, 210, frame.Length, 131));
+                Assert.Equal("3.50", Ui.Get<string>(form, "sSoftwareVersion"));
+                Assert.Equal("1234", Ui.Get<string>(form, "sPassword"));
+
+                frame = ClassesTests.Frame(0, ClassesTests.Identification(132, 37));
+                Assert.Equal(1, form.VerificaPacote(frame, 210, frame.Length, 132));
+                Assert.Equal(0x010203040506, Ui.Get<long>(form, "iNumeroSerie"));
+
+                frame[frame.Length - 2] ^= 1;
+                Assert.Equal(0, form.VerificaPacote(frame, 210, frame.Length, 132));
+            }
+        }
+
+        [Fact]
+        public void VerificaPacote_TakesTheStatusOfTheConnectedEquipmentOnly()
+        {
+            using (FormRBM form = new FormRBM())
+            {
+                form.EQUIPMENT = 131;
+                byte[] other = ClassesTests.Frame(104, 132, 2, 5, 1, 1);
+                Assert.Equal(1, form.VerificaPacote(other, 210, other.Length));
+                Assert.Null(form.SBufferIn[0]);
+
+                byte[] own = ClassesTests.Frame(104, 131, 2, 5, 1, 0);
+                Assert.Equal(1, form.VerificaPacote(own, 210, own.Length));
+                Assert.Equal(new[] { "1", "0" }, form.SBufferIn.Take(2));
+                Assert.Equal("2.5", Ui.Get<string>(form, "sFirmwareVersion"));
             }
         }
     }

@@ -1,24 +1,16 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 namespace pelveRel.Tests
 {
     public class StartTests
     {
-        private static void SaveLanguage(string sNumber)
-        {
-            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(@"Software\pelveRel"))
-                rk.SetValue("LanguageNumberRBM", sNumber);
-        }
-
         [Fact]
         public void Start_OpensTheMainWindowInTheSavedLanguageWithAnEmptyPanelAndARunningClock()
         {
-            SaveLanguage("2");
             using (new Dialogs())
-            using (FormRBM form = Ui.StartForm())
+            using (FormRBM form = Ui.StartForm(sLanguage: "2"))
             {
                 Assert.Equal("Configuración RS-485", Ui.Get<Button>(form, "btnPage02").Text);
                 Assert.Equal("Versión del software: No publicado [ 64bit ]", Ui.Get<ToolStripStatusLabel>(form, "tsslblVersion").Text);
@@ -62,7 +54,6 @@ namespace pelveRel.Tests
         [Fact]
         public void Language_MenuAndFlagsSwitchEveryTextAndTheChoiceIsKeptForTheNextStart()
         {
-            SaveLanguage("1");
             using (new Dialogs())
             {
                 using (FormRBM form = Ui.StartForm())
@@ -80,7 +71,7 @@ namespace pelveRel.Tests
                     Assert.Equal("Latitud", Ui.Get<Label>(form, "lblLAT").Text);
                     Assert.Equal(BorderStyle.FixedSingle, Ui.Get<Panel>(form, "pnlFlagSpain").BorderStyle);
                 }
-                using (FormRBM form = Ui.StartForm())
+                using (FormRBM form = Ui.StartForm(sLanguage: null))
                     Assert.Equal("Configuración de accionamiento", Ui.Get<Button>(form, "btnPage01").Text);
             }
         }
