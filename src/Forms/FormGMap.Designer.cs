@@ -86,7 +86,7 @@ namespace pelveRel.Forms
             this.MinimizeBox = false;
             this.Name = "FormGMap";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FormGMap_Load);
             this.pnlButtons.ResumeLayout(false);
             this.ResumeLayout(false);

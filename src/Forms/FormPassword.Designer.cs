@@ -97,7 +97,7 @@ namespace pelveRel.Forms
             this.MinimizeBox = false;
             this.Name = "FormPassword";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FormPassword_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

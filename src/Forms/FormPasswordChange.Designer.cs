@@ -96,7 +96,7 @@ namespace pelveRel.Forms
             this.MinimizeBox = false;
             this.Name = "FormPasswordChange";
             this.ShowInTaskbar = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.FormPasswordChange_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

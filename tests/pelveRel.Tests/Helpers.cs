@@ -124,7 +124,11 @@ namespace pelveRel.Tests
                     f.DialogResult = DialogResult.OK;
                 }
                 else if (handlers.Count > 0)
-                    handlers.Dequeue()(f);
+                {
+                    // Outside this tick, so a message box the handler raises can be answered.
+                    Action<Form> handler = handlers.Dequeue();
+                    f.BeginInvoke(handler, f);
+                }
                 else
                     f.DialogResult = DialogResult.Cancel;
             }
