@@ -168,10 +168,11 @@ namespace pelveRel
                             // Here it is set before the data is collected.
                             iTransmissionOrFile = 1;
 
-                            // id has a single element, so the data is collected and written once.
+                            // id has a single element, part 1, so the data is collected and
+                            // written once.
                             for (int x = 0; x < id.Length; x++)
                             {
-                                ColherDados_RBM(iCommand);
+                                ColherDados_RBM(id[x]);
 
                                 // valores
                                 for (int i = 0; i < dtValues.Rows.Count; i++)
@@ -295,6 +296,16 @@ namespace pelveRel
                             listDataToRead01.Add(sText_IN);
 
                         nLinha++;
+                    }
+
+                    // The values (the password as one number, line 16) go to the table that
+                    // btnRX_Click reads, with the password as two bytes, high first.
+                    Make_DataTable_C000();
+                    for (int i = 0; i < listDataToRead01.Count; i++)
+                    {
+                        int iValue = Convert.ToInt32(listDataToRead01[i]);
+                        if (i == 6) ds.Tables["dtCMD01_02"].Rows.Add(ds.Tables["dtCMD01_02"].Rows.Count, 2, iValue / 256, 0);
+                        ds.Tables["dtCMD01_02"].Rows.Add(ds.Tables["dtCMD01_02"].Rows.Count, 2, i == 6 ? iValue % 256 : iValue, 0);
                     }
 
                     //Validando todos os campos...
