@@ -10,6 +10,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
+using Windows.Devices.WiFi;
 
 namespace pelveRel
 {
@@ -810,9 +811,32 @@ namespace pelveRel
                 btnMapN2.Enabled = false;
             }
         }
+        /// <summary>
+        /// Lists the SSIDs of the networks that the Wi-Fi adapter finds. The first adapter found
+        /// is kept in WiFiAdapter; with none, the list stays empty.
+        /// </summary>
         private async void btnUpdate2_Click(object sender, EventArgs e)
         {
-            
+            try
+            {
+                cmbAvailableNetworks.Items.Clear();
+                if (WiFiAdapter == null)
+                {
+                    var adapters = await WiFiAdapter.FindAllAdaptersAsync();
+                    if (adapters.Count == 0)
+                        return;
+                    WiFiAdapter = adapters[0];
+                }
+                await WiFiAdapter.ScanAsync();
+                foreach (WiFiAvailableNetwork network in WiFiAdapter.NetworkReport.AvailableNetworks)
+                    cmbAvailableNetworks.Items.Add(network.Ssid);
+            }
+            catch (Exception ex)
+            {
+                sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
+                sMsg += ex.StackTrace.ToString();
+                cm.Make_Exception_Log_Save(sender, sMsg);
+            }
         }
 
         private void btnMapN2_Click(object sender, EventArgs e)
