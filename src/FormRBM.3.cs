@@ -305,8 +305,8 @@ namespace pelveRel
                     for (int i = 0; i < listDataToRead01.Count; i++)
                     {
                         int iValue = Convert.ToInt32(listDataToRead01[i]);
-                        if (i == 6) ds.Tables["dtCMD01_02"].Rows.Add(ds.Tables["dtCMD01_02"].Rows.Count, 2, iValue / 256, 0);
-                        ds.Tables["dtCMD01_02"].Rows.Add(ds.Tables["dtCMD01_02"].Rows.Count, 2, i == 6 ? iValue % 256 : iValue, 0);
+                        if (i == 6) dtCMD01_02.Rows.Add(dtCMD01_02.Rows.Count, 2, iValue / 256, 0);
+                        dtCMD01_02.Rows.Add(dtCMD01_02.Rows.Count, 2, i == 6 ? iValue % 256 : iValue, 0);
                     }
 
                     //Validando todos os campos...
