@@ -21,7 +21,8 @@ namespace pelveRel
 
         /// <summary>
         /// Switches the thread's culture and applies the form's localized resources again, so the
-        /// static texts of the form, its controls and its menu and tool strip items follow.
+        /// static texts of the form, its controls and its menu and tool strip items follow. The
+        /// status strip's items are left alone: the program sets their texts at run time.
         /// </summary>
         public static void ChangeCulture(Form form, string sCulture)
         {
@@ -40,7 +41,7 @@ namespace pelveRel
             {
                 resources.ApplyResources(ctrl, ctrl.Name, ci);
                 ToolStrip ts = ctrl as ToolStrip;
-                if (ts != null)
+                if (ts != null && !(ts is StatusStrip))
                     ApplyResources(resources, ts.Items, ci);
                 ApplyResources(resources, ctrl.Controls, ci);
             }

@@ -19,7 +19,9 @@ namespace pelveRel.Tests
                 Assert.Equal("123456", Ui.Get<Label>(form, "lblNumeroSerie").Text);
                 Assert.Equal("3.00", Ui.Get<Label>(form, "lblVersaoSoftware").Text);
                 Assert.Equal("1234", Ui.Get<Label>(form, "lblCodigoProduto").Text);
-                Assert.Contains(Relay.Port, Ui.Get<ToolStripStatusLabel>(form, "tsslblCOM").Text);
+                Assert.Equal("|  " + Relay.Port, Ui.Get<ToolStripStatusLabel>(form, "tsslblCOM").Text);
+                Ui.Get<ToolStripMenuItem>(form, "miIngles").PerformClick();
+                Assert.Equal("|  " + Relay.Port, Ui.Get<ToolStripStatusLabel>(form, "tsslblCOM").Text);
 
                 Assert.True(Ui.Get<RadioButton>(form, "rdbOnRL1").Checked);
                 Assert.True(Ui.Get<RadioButton>(form, "rdbOnRL2").Checked);
