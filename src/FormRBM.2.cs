@@ -55,7 +55,12 @@ namespace pelveRel
                         iEquipamento = buffer[x];
                     iNBytes--;
                     if (iNBytes == 0)
+                    {
                         blnCalculaCRCrecebido = true;
+                        // Skips the terminator test on the last data byte, so a final data byte of
+                        // 128 is not read as the end of the packet.
+                        continue;
+                    }
                 }
                 // A 128 only counts as the terminator once the data run is used up. A data byte
                 // equal to 128 does not end the loop early.
@@ -72,10 +77,9 @@ namespace pelveRel
                             sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
-                            // The date text is built as byte7/byte8/byte9 and parsed with the
-                            // current culture. Its meaning therefore follows the machine's date
-                            // settings.
-                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9]);
+                            // The date text is built as byte7/byte8/byte9 (day, month, year) and
+                            // parsed day first, whatever the form's language.
+                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
 
                             if (buffer.Length == 14)
                             {
@@ -104,8 +108,8 @@ namespace pelveRel
                             sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
-                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9]);
-                            dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9]);
+                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
+                            dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
 
                             iModoTransmissao = Convert.ToInt16(buffer[10]);
                             // Hardware and firmware bytes are printed in hex. For example 0x10 and
@@ -140,8 +144,8 @@ namespace pelveRel
                             sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
-                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9]);
-                            dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9]);
+                            dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
+                            dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
                             iModoTransmissao = Convert.ToInt16(buffer[10]);
                             // In the 37-byte form each version pair is read high byte second. Byte
                             // 12 is the major part and byte 11 the minor part.

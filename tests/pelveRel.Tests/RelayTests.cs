@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -87,7 +89,7 @@ namespace pelveRel.Tests
         [Fact]
         public void ReadAndResetStatus_ShowTheLatchedRegistersAndClearThem()
         {
-            using (Relay relay = new Relay("liquid=1", "sensorfault=1", "firmware=2.05"))
+            using (Relay relay = new Relay("liquid=1", "sensorfault=128", "firmware=2.05"))
             using (new Dialogs())
             using (FormRBM form = Ui.StartFormWithRelay())
             {
@@ -134,8 +136,9 @@ namespace pelveRel.Tests
         }
 
         [Fact]
-        public void VerificaPacote_ReadsBothIdentificationFormsAndRefusesABadCrc()
+        public void VerificaPacote_ReadsTheIdentificationFormsDayFirstAndRefusesABadCrc()
         {
+            CultureInfo ciBefore = Thread.CurrentThread.CurrentCulture;
             using (FormRBM form = new FormRBM())
             {
                 byte[] frame = ClassesTests.Frame(0, ClassesTests.Identification(131, 31));
@@ -149,6 +152,18 @@ namespace pelveRel.Tests
 
                 frame[frame.Length - 2] ^= 1;
                 Assert.Equal(0, form.VerificaPacote(frame, 210, frame.Length, 132));
+
+                try
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                    frame = ClassesTests.Frame(0, 131, 1, 226, 64, 15, 3, 24, 2, 5);
+                    Assert.Equal(1, form.VerificaPacote(frame, 210, frame.Length));
+                    Assert.Equal(new DateTime(2024, 3, 15), Ui.Get<DateTime>(form, "dCalibragem"));
+                }
+                finally
+                {
+                    Thread.CurrentThread.CurrentCulture = ciBefore;
+                }
             }
         }
 
