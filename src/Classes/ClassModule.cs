@@ -71,8 +71,7 @@ namespace pelveRel.Classes
             }
             else
             {
-                // The name is appended directly to the folder string with no separator.
-                File.WriteAllText(sPath131 + secondsSinceEpoch.ToString() + ".exp", sMsg);
+                File.WriteAllText(sPath131 + "\\" + secondsSinceEpoch.ToString() + ".exp", sMsg);
 
                 sMsg = "    " + mTR("OcorreuUmaExcecao") + Environment.NewLine;
                 sMsg += Environment.NewLine;
@@ -97,7 +96,7 @@ namespace pelveRel.Classes
             }
             else
             {
-                File.WriteAllText(sPath131 + secondsSinceEpoch.ToString() + ".exp", sMsg);
+                File.WriteAllText(sPath131 + "\\" + secondsSinceEpoch.ToString() + ".exp", sMsg);
 
                 sMsg = "    " + mTR("OcorreuUmaExcecao") + Environment.NewLine;
                 sMsg += Environment.NewLine;
@@ -121,7 +120,7 @@ namespace pelveRel.Classes
                 MessageBox.Show(sMsg1, mTR("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             else
-                File.WriteAllText(sPath131 + secondsSinceEpoch.ToString() + ".exp", sMsg);
+                File.WriteAllText(sPath131 + "\\" + secondsSinceEpoch.ToString() + ".exp", sMsg);
         }
 
         /// <summary>
@@ -247,6 +246,7 @@ namespace pelveRel.Classes
                     }
                     catch
                     {
+                        ser.Close();
                         return -2;
                     }
 
@@ -279,6 +279,7 @@ namespace pelveRel.Classes
             catch (Exception ex)
             {
                 iRetorno = -1;
+                ser.Close();
 
                 string sMsg = string.Empty;
                 sMsg += "Error: ".PadRight(100, '-') + Environment.NewLine;

@@ -86,10 +86,10 @@ namespace pelveRel.Tests
         [Fact]
         public void ExceptionLog_IsWrittenToTheEquipmentsFolder()
         {
-            string sFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Electron/RBM_IoT";
+            string sFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "/Electron/RBM_IoT/Exception";
             ClassModule cm = new ClassModule { IEquipamento = 132 };
             cm.Make_Exception_Log_Save_NoShow(this, "trace of the fault");
-            Assert.Contains(Directory.GetFiles(sFolder, "Exception*.exp"), f => File.ReadAllText(f) == "trace of the fault");
+            Assert.Contains(Directory.GetFiles(sFolder, "*.exp"), f => File.ReadAllText(f) == "trace of the fault");
         }
     }
 }
