@@ -31,9 +31,10 @@ namespace pelveRel
             // The port name can only be changed while the port is closed, so it is assigned only
             // in that state.
             if (!mySerialPort.IsOpen) mySerialPort.PortName = sPort;
-            // The receive table is rebuilt before polling, so rows from an earlier read never mix
-            // with this one.
+            // The receive table is rebuilt and its flag cleared before polling, so rows and success
+            // from an earlier read never mix with this one.
             Make_DataTable_C000();
+            bVerifyPack[0] = false;
             try
             {
                 // The counter allows three attempts in total. Each accepted reply that moves on to
@@ -56,7 +57,7 @@ namespace pelveRel
                         {
                             sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
                             sMsg += e.StackTrace.ToString();
-                            cm.Make_Exception_Log_Save(sMsg); return iSeqOK;
+                            cm.Make_Exception_Log_Save(sMsg); mySerialPort.Close(); return iSeqOK;
                         }
 
                         // A zero-length buffer is valid here. It simply yields nothing to extract
@@ -225,8 +226,6 @@ namespace pelveRel
                     index++;
                 }
 
-                // The port is closed on the normal path only. An exception leaves it in whatever
-                // state it had.
                 if (mySerialPort.IsOpen) { mySerialPort.Close(); }
             }
             catch (Exception ms1)
@@ -234,6 +233,7 @@ namespace pelveRel
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
                 sMsg += ms1.StackTrace.ToString() + Environment.NewLine;
                 cm.Make_Exception_Log_Save(sender, sMsg);
+                if (mySerialPort.IsOpen) { mySerialPort.Close(); }
             }
             return iSeqOK;
         }
@@ -614,7 +614,6 @@ namespace pelveRel
                     MessageBox.Show(sMSG, ClassLanguages.RetornaMensagem("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
-                // Closed only on the normal path. After an exception the writer is left open.
                 csvWriter.Close();
             }
             catch (Exception ms1)
@@ -622,6 +621,7 @@ namespace pelveRel
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
                 sMsg += ms1.StackTrace.ToString();
                 cm.Make_Exception_Log_Save(sender, sMsg);
+                if (csvWriter != null) csvWriter.Close();
             }
             finally
             {
@@ -868,9 +868,7 @@ namespace pelveRel
             dtPara.Rows.Add(2, "", "", "   Liquid detection relay", rdbOnRL1.Checked ? ClassLanguages.RetornaMensagem("Inversa") : ClassLanguages.RetornaMensagem("Normal"));
             dtPara.Rows.Add(3, "", "", "   Fault relay", rdbOnRL2.Checked ? ClassLanguages.RetornaMensagem("Inversa") : ClassLanguages.RetornaMensagem("Normal"));
 
-            // The fault row is added only when the version text is exactly "3.0". This differs
-            // from the numeric check used elsewhere.
-            if(sSoftwareVersion == "3.0") dtPara.Rows.Add(4, "", "", "   Fault signaling", rdbFalhaHabilitada.Checked ? ClassLanguages.RetornaMensagem("Enabled") : ClassLanguages.RetornaMensagem("Disabled"));
+            if (ftSoftwareVersion >= 3.0) dtPara.Rows.Add(4, "", "", "   Fault signaling", rdbFalhaHabilitada.Checked ? ClassLanguages.RetornaMensagem("Enabled") : ClassLanguages.RetornaMensagem("Disabled"));
 
             dtPara.Rows.Add(10, "", "", "", "");
 

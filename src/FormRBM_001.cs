@@ -313,7 +313,7 @@ namespace pelveRel
         /// </summary>
         private void myTimer_Tick(object sender, System.EventArgs e)
         {
-            this.tsslblClock.Text = "|   " + System.DateTime.Now.ToString("hh:mm:ss");
+            this.tsslblClock.Text = "|   " + System.DateTime.Now.ToString("HH:mm:ss");
 
             #region Moving the Town
 
@@ -616,7 +616,7 @@ namespace pelveRel
                         this.myTimer.Stop();
                         MessageBox.Show("     " + sMsg, mTR("Atencao"),
                                                   MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        if (!mySerialPort.IsOpen)
+                        if (mySerialPort.IsOpen)
                             mySerialPort.Close();
                         return;
                     }
