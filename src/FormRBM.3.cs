@@ -50,10 +50,8 @@ namespace pelveRel
 
             saveFileDialog1.InitialDirectory = readRegistry("Path") + "\\RBM";
 
-            // Takes characters 8-9, 3-4 and 0-1 of the current culture's date-time string, which
-            // gives year, month and day as yymmdd only when the culture writes dates as
-            // dd/MM/yyyy. For example, "25/03/2024 …" becomes "240325".
-            string sHora = DateTime.Now.ToString().Substring(8, 2) + DateTime.Now.ToString().Substring(3, 2) + DateTime.Now.ToString().Substring(0, 2);
+            // Year, month and day as yymmdd. For example, 25 March 2024 becomes "240325".
+            string sHora = DateTime.Now.ToString("yyMMdd");
 
             int[] id = { 1 };
             // The product code is padded to five digits. For example, "42" becomes "PA00042".
@@ -232,8 +230,7 @@ namespace pelveRel
                     string sText;
                     sText = File.ReadAllText(sFileName);
 
-                    // An empty file is rejected here, before the prefix checks take substrings of
-                    // the text.
+                    // An empty file is rejected here, before the prefix checks.
                     if (sText == "")
                     {
                         string sMessage;
@@ -249,13 +246,13 @@ namespace pelveRel
                         // by the TXT branch of the save. "0000," selects the other line format,
                         // and "{" selects JSON. When none match, iLP_PF_JF keeps whatever value it
                         // already held.
-                        if (sText.Substring(0, 3) == "131" || sText.Substring(0, 3) == "132")
+                        if (sText.StartsWith("131") || sText.StartsWith("132"))
                             iLP_PF_JF = 0;
 
-                        if (sText.Substring(0, 5) == "0000,")
+                        if (sText.StartsWith("0000,"))
                             iLP_PF_JF = 1;
 
-                        if (sText.Substring(0, 1) == "{")
+                        if (sText.StartsWith("{"))
                             iLP_PF_JF = 2;
 
                         switch (iLP_PF_JF)
@@ -429,7 +426,7 @@ namespace pelveRel
             }
             catch(Exception ex) 
             {
-                sMsg += "Details: ".PadRight(100, '-') + System.Environment.NewLine;
+                sMsg = "Details: ".PadRight(100, '-') + System.Environment.NewLine;
                 sMsg += ex.StackTrace.ToString();
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
@@ -843,8 +840,9 @@ namespace pelveRel
         {
             using (Forms.FormGMap f = new Forms.FormGMap())
             {
-                f.DLatitude = Convert.ToDouble(txtLatitude.Text);
-                f.DLongitude = Convert.ToDouble(txtLongitude.Text);
+                // A box that holds no number opens the map at the last coordinates taken.
+                f.DLatitude = double.TryParse(txtLatitude.Text, out double dLat) ? dLat : dLatitude;
+                f.DLongitude = double.TryParse(txtLongitude.Text, out double dLng) ? dLng : dLongitude;
                 f.SEquipmentName = "EPU IoT";
                 f.SSerialNumber = lblNumeroSerie.Text;
                 f.SMACAddress = lblMACAddress.Text;

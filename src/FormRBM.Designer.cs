@@ -1527,9 +1527,9 @@ namespace pelveRel
             nudCommPort.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(nudCommPort, "nudCommPort");
             nudCommPort.ForeColor = System.Drawing.Color.White;
-            nudCommPort.Maximum = new decimal(new int[] { 65536, 0, 0, 0 });
+            nudCommPort.Maximum = new decimal(new int[] { 65535, 0, 0, 0 });
             nudCommPort.Name = "nudCommPort";
-            nudCommPort.Value = new decimal(new int[] { 65536, 0, 0, 0 });
+            nudCommPort.Value = new decimal(new int[] { 65535, 0, 0, 0 });
             // 
             // label39
             // 

@@ -74,7 +74,7 @@ namespace pelveRel.Tests
         [Fact]
         public void Map_PutsTheClickedPointIntoTheCoordinatesOnOkAndLeavesThemOnCancel()
         {
-            PointLatLng opened = new PointLatLng(), marked = new PointLatLng();
+            PointLatLng opened = new PointLatLng(), marked = new PointLatLng(), reopened = new PointLatLng();
             using (new Dialogs()
                 .Answer(f =>
                 {
@@ -87,6 +87,11 @@ namespace pelveRel.Tests
                 .Answer(f =>
                 {
                     Ui.Raise(Ui.Get<GMapControl>(f, "gmcMap"), "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    ((Button)f.Controls["pnlButtons"].Controls["btnCancel"]).PerformClick();
+                })
+                .Answer(f =>
+                {
+                    reopened = Ui.Get<GMapControl>(f, "gmcMap").Overlays[0].Markers[0].Position;
                     ((Button)f.Controls["pnlButtons"].Controls["btnCancel"]).PerformClick();
                 }))
             using (FormRBM form = Ui.StartForm())
@@ -107,6 +112,11 @@ namespace pelveRel.Tests
                 btnMapN2.PerformClick();
                 Assert.Equal(marked.Lat.ToString(), txtLatitude.Text);
                 Assert.Equal(marked.Lng.ToString(), txtLongitude.Text);
+
+                txtLatitude.Text = string.Empty;
+                btnMapN2.PerformClick();
+                Assert.Equal(marked.Lat, reopened.Lat, 9);
+                Assert.Equal(marked.Lng, reopened.Lng, 9);
             }
         }
     }
