@@ -248,7 +248,7 @@ namespace pelveRel
                 }
                 if (x >= 3 & iNBytes > 0)
                 {
-                    if (x == 3 | x == 3)
+                    if (x == 3 & iCommand == 0)
                         iEquipamento = buffer[x];
                     iNBytes--;
                     if (iNBytes == 0)

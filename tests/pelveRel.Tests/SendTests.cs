@@ -81,6 +81,7 @@ namespace pelveRel.Tests
             {
                 Ui.Get<ToolStripButton>(form, "btnPassword").PerformClick();
                 Assert.Equal("4321", relay["password"]);
+                Assert.Contains(relay.Requests, r => r.StartsWith("request 200 107 3 131 "));
                 Assert.Equal("4321", Ui.Get<TextBox>(form, "txtPassword").Text);
                 Assert.Equal("Transmissão realizada com sucesso.", dialogs.Messages.Last());
 
