@@ -2010,8 +2010,8 @@ namespace pelveRel
             Controls.Add(pbxTotalScreenDVR);
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             Name = "FormRBM";
-            Load += new System.EventHandler(FormRBMv02_Load);
-            Shown += new System.EventHandler(FormRBMv02_Shown);
+            Load += new System.EventHandler(FormRBM_Load);
+            Shown += new System.EventHandler(FormRBM_Shown);
             pnlSetupCurrent.ResumeLayout(false);
             grpSLF.ResumeLayout(false);
             grpSLF.PerformLayout();

@@ -442,7 +442,7 @@ namespace pelveRel
             Make_DataTable_SerialPorts();
             Make_DataTable_Module_Package();
         }      
-        private void FormRBMv02_Load(object sender, EventArgs e)
+        private void FormRBM_Load(object sender, EventArgs e)
         {
 
             // This must run before any readRegistry call, since the calls below read "Path" and
@@ -625,7 +625,7 @@ namespace pelveRel
         /// <summary>
         /// Shown runs after Load, so the automatic read sees a fully initialized form and settings.
         /// </summary>
-        private void FormRBMv02_Shown(object sender, EventArgs e)
+        private void FormRBM_Shown(object sender, EventArgs e)
         {
             if (IModoExecucao == 1)
             {
