@@ -51,7 +51,7 @@ namespace pelveRel
             saveFileDialog1.InitialDirectory = readRegistry("Path") + "\\RBM";
 
             // Year, month and day as yymmdd. For example, 25 March 2024 becomes "240325".
-            string sHora = DateTime.Now.ToString("yyMMdd");
+            string sData = DateTime.Now.ToString("yyMMdd");
 
             int[] id = { 1 };
             // The product code is padded to five digits. For example, "42" becomes "PA00042".
@@ -59,7 +59,7 @@ namespace pelveRel
 
             // The default name has the form "JF" + yymmdd + "-PC" + "PA" + five-digit product code
             // + ".RBM".
-            saveFileDialog1.FileName = "JF" + sHora + "-PC" + sProduto + ".RBM";
+            saveFileDialog1.FileName = "JF" + sData + "-PC" + sProduto + ".RBM";
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
@@ -91,15 +91,15 @@ namespace pelveRel
                             };
 
                             // Converte CLASSE -> JSON...
-                            string sbJsonResultado1 = JsonConvert.SerializeObject(jsDataSet, Newtonsoft.Json.Formatting.Indented);
+                            string sJsonResultado1 = JsonConvert.SerializeObject(jsDataSet, Newtonsoft.Json.Formatting.Indented);
 
                             // Commits pending edits so the serialized tables hold current values
                             // and no rows still marked deleted.
                             this.ds.AcceptChanges();
-                            string sbJsonResultado2 = Newtonsoft.Json.JsonConvert.SerializeObject(ds, Newtonsoft.Json.Formatting.Indented);
+                            string sJsonResultado2 = Newtonsoft.Json.JsonConvert.SerializeObject(ds, Newtonsoft.Json.Formatting.Indented);
 
-                            jsFormato = JObject.Parse(sbJsonResultado1);
-                            jsValores = JObject.Parse(sbJsonResultado2);
+                            jsFormato = JObject.Parse(sJsonResultado1);
+                            jsValores = JObject.Parse(sJsonResultado2);
 
                             // The Identity object ends up beside the DataSet's table arrays at the
                             // top level. The loader needs both: "{" as the first character to
@@ -110,10 +110,10 @@ namespace pelveRel
                                 MergeArrayHandling = MergeArrayHandling.Union
                             });
 
-                            sbJsonResultado1 = jsFormato.ToString();
+                            sJsonResultado1 = jsFormato.ToString();
 
                             // Encoding.Default is the system ANSI code page on .NET Framework.
-                            File.WriteAllText(saveFileDialog1.FileName, sbJsonResultado1, System.Text.Encoding.Default);
+                            File.WriteAllText(saveFileDialog1.FileName, sJsonResultado1, System.Text.Encoding.Default);
 
                             string[] sArquivo = saveFileDialog1.FileName.Split('\\');
 
@@ -324,7 +324,7 @@ namespace pelveRel
         }
         private void miFileOpen_JP_Extend(object sender, EventArgs e)
         {
-            bool bCreateJSON = false;
+            bool bIncompatible = false;
 
             try
             {
@@ -337,24 +337,24 @@ namespace pelveRel
 
                 //JSON ==> Object JSON
                 JObject jsResult = JObject.Parse(sText_IN);
-                JObject jsIdentyfy = (JObject)jsResult["Identity"];
+                JObject jsIdentity = (JObject)jsResult["Identity"];
 
                 //Compara se o arquivo informado tem compatibilidade com o modelo...
 
-                if ((int)jsIdentyfy["EquipmentNumber"] == 131 || (int)jsIdentyfy["EquipmentNumber"] == 132)
+                if ((int)jsIdentity["EquipmentNumber"] == 131 || (int)jsIdentity["EquipmentNumber"] == 132)
                 {
                     // The file is accepted when its product code matches the connected one, when
                     // the file is marked "UNI", or when no product code is known yet.
-                    if ((string)jsIdentyfy["ProductCode"] == this.sProductCode || (string)jsIdentyfy["ProductCode"] == "UNI" || this.sProductCode == "" || this.sProductCode == null)
+                    if ((string)jsIdentity["ProductCode"] == this.sProductCode || (string)jsIdentity["ProductCode"] == "UNI" || this.sProductCode == "" || this.sProductCode == null)
                     {
-                        this.EQUIPMENT = iEquipamento = (int)jsIdentyfy["EquipmentNumber"];
-                        dCalibragem = (DateTime)jsIdentyfy["CalibrationDate"];
-                        DateTime dEmissao = (DateTime)jsIdentyfy["EmissionDate"];
-                        ftHardwareVersion = (float)jsIdentyfy["HardwareVersion"];
-                        ftFirmwareVersion = (float)jsIdentyfy["FirmwareVersion"];
-                        ftSoftwareVersion = (float)jsIdentyfy["SoftwareVersion"];
-                        iNumeroSerie = Convert.ToInt64(jsIdentyfy["SerialNumber"]);
-                        sProductCode = (string)jsIdentyfy["ProductCode"];
+                        this.EQUIPMENT = iEquipamento = (int)jsIdentity["EquipmentNumber"];
+                        dCalibragem = (DateTime)jsIdentity["CalibrationDate"];
+                        DateTime dEmissao = (DateTime)jsIdentity["EmissionDate"];
+                        ftHardwareVersion = (float)jsIdentity["HardwareVersion"];
+                        ftFirmwareVersion = (float)jsIdentity["FirmwareVersion"];
+                        ftSoftwareVersion = (float)jsIdentity["SoftwareVersion"];
+                        iNumeroSerie = Convert.ToInt64(jsIdentity["SerialNumber"]);
+                        sProductCode = (string)jsIdentity["ProductCode"];
                         // Invariant culture makes the decimal separator always '.'. For example,
                         // 2.5 becomes "2.50".
                         sHardwareVersion = string.Format(CultureInfo.InvariantCulture, "{0:0.00}", ftHardwareVersion);
@@ -406,17 +406,17 @@ namespace pelveRel
                     }
                     else
                     {
-                        bCreateJSON = true;
+                        bIncompatible = true;
                     }
                 }
                 else
                 {
-                    bCreateJSON = true;
+                    bIncompatible = true;
                 }
 
                 // An incompatible file only triggers a warning. The DataSet and the identity
                 // fields are left untouched.
-                if (bCreateJSON)
+                if (bIncompatible)
                 {
                     sMsg = mTR("OArquivoDeParametrosQueVoceEstaLendoEhIncompativelComOModeloQueEstaConectado") + Environment.NewLine;
                     sMsg += "\r\n  " + mTR("PorFavorTenteOutroArquivo");
@@ -439,7 +439,7 @@ namespace pelveRel
             // passed separately from the registry.
             dt = GetParameterization_Portugues();
 
-            FormReportParametrizationRBM_01 form27 = new FormReportParametrizationRBM_01
+            FormReportParametrizationRBM_01 frmReport = new FormReportParametrizationRBM_01
             {
                 DT = dt,
                 ILanguage = Convert.ToInt16(readRegistry("LanguageNumberRBM")),
@@ -448,7 +448,7 @@ namespace pelveRel
                 IEquipamento = EQUIPMENT,
                 INumeroSerie = iNumeroSerie
             };
-            form27.ShowDialog();
+            frmReport.ShowDialog();
         }
 
         private void btnStatusRun_Click(object sender, EventArgs e)
@@ -625,8 +625,8 @@ namespace pelveRel
                 Directory.CreateDirectory( readRegistry( "Path" ) + "\\RBM" );
 
             saveFileDialog1.InitialDirectory = readRegistry( "Path" ) + "\\RBM";
-            string sHora = DateTime.Now.ToString().Substring(8, 2) + DateTime.Now.ToString().Substring(3, 2) + DateTime.Now.ToString().Substring(0, 2);
-            saveFileDialog1.FileName = "AD" + sHora + ".RBM";
+            string sData = DateTime.Now.ToString().Substring(8, 2) + DateTime.Now.ToString().Substring(3, 2) + DateTime.Now.ToString().Substring(0, 2);
+            saveFileDialog1.FileName = "AD" + sData + ".RBM";
 
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {

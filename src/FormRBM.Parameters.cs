@@ -228,10 +228,10 @@ namespace pelveRel
 
                 if (mySerialPort.IsOpen) { mySerialPort.Close(); }
             }
-            catch (Exception ms1)
+            catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ms1.StackTrace.ToString() + Environment.NewLine;
+                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
                 cm.Make_Exception_Log_Save(sender, sMsg);
                 if (mySerialPort.IsOpen) { mySerialPort.Close(); }
             }
@@ -375,13 +375,13 @@ namespace pelveRel
             else { iStart = 40; iEnd = 81; }
 
 
-            char cuf;
+            char cChar;
             for (int i = iStart; i < iEnd; i++)
             {
-                cuf = Convert.ToChar(Convert.ToInt16(listData[i]));
+                cChar = Convert.ToChar(Convert.ToInt16(listData[i]));
 
-                if (cuf == 32) { }
-                else sRet += cuf.ToString();
+                if (cChar == 32) { }
+                else sRet += cChar.ToString();
             }
 
             return sRet;
@@ -433,9 +433,9 @@ namespace pelveRel
 
             byte[] bytes = { b3, b2, b1, b0 };
 
-            float iRet = BitConverter.ToSingle(bytes, 0);
+            float ftRet = BitConverter.ToSingle(bytes, 0);
 
-            return iRet;
+            return ftRet;
         }
 
         /// <summary>
@@ -527,11 +527,7 @@ namespace pelveRel
 
                 for (int i = 0; i < iPartTotal; i++)
                 {
-                    //Variable para ser usada como referencia de enderecos
-                    //em casos em que nao pode ser variavel
-                    int jx = i;
-
-                    switch (jx)
+                    switch (i)
                     {
                         case 0:
                             startIndex = 1;
@@ -548,14 +544,14 @@ namespace pelveRel
                     csvWriter.WriteLine(DateTime.Now.ToString() + " - Report Package #" + iRegistro.ToString());
                     csvWriter.WriteLine("ID  ValueShow  Plus1000  DecimalPlaces  TXValue    BinaryValue");
 
-                    for (int jj1 = 0; jj1 < dtValues.Rows.Count; jj1++)
+                    for (int iRow = 0; iRow < dtValues.Rows.Count; iRow++)
                     {
-                        string sLine = string.Format("{0, 2}", dtValues.Rows[jj1]["ID"].ToString());
-                        sLine += " | " + string.Format("{0, 8}", dtValues.Rows[jj1]["ValueShow"].ToString());
-                        sLine += " | " + string.Format("{0, 7}", dtValues.Rows[jj1]["Plus1000"].ToString());
-                        sLine += " | " + string.Format("{0, 12}", dtValues.Rows[jj1]["DecimalPlaces"].ToString());
-                        sLine += " | " + string.Format("{0, 8}", dtValues.Rows[jj1]["TXValue"].ToString());
-                        sLine += " | " + string.Format("{0, -32}", dtValues.Rows[jj1]["BinaryValue"].ToString());
+                        string sLine = string.Format("{0, 2}", dtValues.Rows[iRow]["ID"].ToString());
+                        sLine += " | " + string.Format("{0, 8}", dtValues.Rows[iRow]["ValueShow"].ToString());
+                        sLine += " | " + string.Format("{0, 7}", dtValues.Rows[iRow]["Plus1000"].ToString());
+                        sLine += " | " + string.Format("{0, 12}", dtValues.Rows[iRow]["DecimalPlaces"].ToString());
+                        sLine += " | " + string.Format("{0, 8}", dtValues.Rows[iRow]["TXValue"].ToString());
+                        sLine += " | " + string.Format("{0, -32}", dtValues.Rows[iRow]["BinaryValue"].ToString());
                         csvWriter.WriteLine(sLine);
                     }
 
@@ -616,10 +612,10 @@ namespace pelveRel
 
                 csvWriter.Close();
             }
-            catch (Exception ms1)
+            catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ms1.StackTrace.ToString();
+                sMsg += ex.StackTrace.ToString();
                 cm.Make_Exception_Log_Save(sender, sMsg);
                 if (csvWriter != null) csvWriter.Close();
             }

@@ -315,7 +315,7 @@ namespace pelveRel
         {
             this.tsslblClock.Text = "|   " + System.DateTime.Now.ToString("HH:mm:ss");
 
-            #region Moving the Town
+            #region Fade-in
 
             // Fade-in. Opacity grows by 0.5 per tick until it reaches 1.
             if (this.bOpacity)
@@ -391,48 +391,47 @@ namespace pelveRel
         /// </summary>
         private void ReadRegistryKey_SerialPort()
         {
-            RegistryPermission p1 = new RegistryPermission(RegistryPermissionAccess.Read, @"HKEY_LOCAL_MACHINE\HARDWARE\DEVICEMAP\SERIALCOMM");
+            RegistryPermission rpSerialComm = new RegistryPermission(RegistryPermissionAccess.Read, @"HKEY_LOCAL_MACHINE\HARDWARE\DEVICEMAP\SERIALCOMM");
             // The read permission is asserted for the registry access only. The finally block
             // reverts it, including on the early returns.
-            p1.Assert();
-            RegistryKey rkey = null;
-            RegistryKey rk1 = null;
-            string sArquivo = string.Empty;
+            rpSerialComm.Assert();
+            RegistryKey rkLocalMachine = null;
+            RegistryKey rkSerialComm = null;
             this.dtSP.Rows.Clear();
             try
             {
-                rkey = Microsoft.Win32.Registry.LocalMachine;
-                rk1 = rkey.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM", false);
-                if (rk1 == null) return;
-                string[] s1 = rk1.GetValueNames();
-                if (s1.Length == 0) return;
-                foreach (string sName in s1)
+                rkLocalMachine = Microsoft.Win32.Registry.LocalMachine;
+                rkSerialComm = rkLocalMachine.OpenSubKey(@"HARDWARE\DEVICEMAP\SERIALCOMM", false);
+                if (rkSerialComm == null) return;
+                string[] sValueNames = rkSerialComm.GetValueNames();
+                if (sValueNames.Length == 0) return;
+                foreach (string sName in sValueNames)
                 {
                     // Registry value names are added to the same list box that the probe later
                     // walks.
-                    this.lstPorts.Items.Add(sName.ToString());
+                    this.lstPorts.Items.Add(sName);
                 }
-                for (int i = 0; i < s1.Length; i++)
+                for (int i = 0; i < sValueNames.Length; i++)
                 {
-                    if (!s1[i].Contains("USBSER")) continue;
+                    if (!sValueNames[i].Contains("USBSER")) continue;
 
-                    object sValue1 = rk1.GetValue(s1[i]);
+                    string sPortName = (string)rkSerialComm.GetValue(sValueNames[i]);
                     // The column order of these Rows.Add calls must match
                     // Make_DataTable_SerialPorts: idName, portName, serialKey, isElectron,
                     // equipment, name, alone.
                     if (dtSP.Rows.Count == 0)
-                        dtSP.Rows.Add(i, (string)sValue1, s1[i], true, 0, "", false); // isElectron = true
+                        dtSP.Rows.Add(i, sPortName, sValueNames[i], true, 0, "", false); // isElectron = true
                     else
                     {
                         foreach (DataRow dr in dtSP.Rows)
                         {
-                            if ((string)sValue1 == (string)dr["portName"])
+                            if (sPortName == (string)dr["portName"])
                             {
-                                dr["serialKey"] = s1[i];
+                                dr["serialKey"] = sValueNames[i];
                             }
                             else
                             {
-                                dtSP.Rows.Add(i, (string)sValue1, s1[i], true, 0, "", false);
+                                dtSP.Rows.Add(i, sPortName, sValueNames[i], true, 0, "", false);
                                 break;
                             }
                         }
@@ -441,8 +440,8 @@ namespace pelveRel
             }
             finally
             {
-                if (rkey != null) rkey.Close();
-                if (rk1 != null) rk1.Close();
+                if (rkLocalMachine != null) rkLocalMachine.Close();
+                if (rkSerialComm != null) rkSerialComm.Close();
                 CodeAccessPermission.RevertAssert();
             }
         }
@@ -536,12 +535,11 @@ namespace pelveRel
                         iReturn = -1;
                         continue;
                     }
-                    object[] key1 = { iReturn };
                     // dtEquipments is keyed on "cmd", so the lookup uses the code reported by the
                     // device, not the "id" row counter.
-                    DataRow row1 = dtEquipments.Rows.Find(key1);
+                    DataRow drEquipment = dtEquipments.Rows.Find(iReturn);
 
-                    if (row1 != null)
+                    if (drEquipment != null)
                     {
                         // The first code seen for a port is kept; a later probe of the same port
                         // does not overwrite it.
@@ -555,7 +553,7 @@ namespace pelveRel
                             if (dr["portName"].ToString() == sPortName)
                             {
                                 dr["equipment"] = iReturn;
-                                dr["name"] = row1["name"];
+                                dr["name"] = drEquipment["name"];
                                 cm.IEquipamento = iReturn;
                                 return iReturn;
                             }
@@ -630,7 +628,7 @@ namespace pelveRel
             }
         }
 
-        #region ....
+        #region TABELAS
 
         /// <summary>
         /// Lookup table of known equipment codes. Its primary key is "cmd", the code a device

@@ -90,8 +90,8 @@ namespace pelveRel
         private Dictionary<int, int> dicSP = new Dictionary<int, int>();
 
         /// <summary>
-        /// These counters and indexes start at fixed values and are changed only by handlers that
-        /// are not part of this class file.
+        /// These counters and indexes start at fixed values and are changed only by the handlers in
+        /// the other partial files.
         /// </summary>
         private int iTransmissionOrFile = 1;
         private int iCommand = 00;
@@ -154,7 +154,7 @@ namespace pelveRel
         /// resources.
         /// </summary>
         public SoundPlayer spSucess = new SoundPlayer(Resources.Windows_Exclamation);
-        public SoundPlayer spWidowsError = new SoundPlayer(Resources.Windows_Error);
+        public SoundPlayer spWindowsError = new SoundPlayer(Resources.Windows_Error);
 
         public int[] EQUIPMENTS = { 131, 132 };
 
@@ -632,8 +632,7 @@ namespace pelveRel
                 // A plain string is passed as the sender, with null event args. btnRX_Click
                 // receives "RX:SERIAL" rather than a control, and this path is taken only when
                 // IModoExecucao is 1.
-                object sender1 = "RX:SERIAL";
-                btnRX_Click(sender1, null);
+                btnRX_Click("RX:SERIAL", null);
             }
             
             // The port is closed after the optional automatic read, so no serial port is held open

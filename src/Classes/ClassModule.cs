@@ -171,7 +171,7 @@ namespace pelveRel.Classes
         /// equipment code above 10. Returns -2 if the port cannot report its pending bytes, and -1
         /// after a logged exception.
         /// </summary>
-        public int CheckTheSerialPorts(string sSP, int iSpeed, int iTimeOut, int iCommand, int iPosition, int iTypeRX, int iTargertd)
+        public int CheckTheSerialPorts(string sSP, int iSpeed, int iTimeOut, int iCommand, int iPosition, int iTypeRX, int iTargetEquipment)
         {
             var ser = new SerialPort(sSP, iSpeed, Parity.None, 8, StopBits.One);
             ser.WriteTimeout = 500;
@@ -350,10 +350,10 @@ namespace pelveRel.Classes
                         // significant first. For example 0x01, 0x02, 0x03 gives 66051.
                         if (buffer.Length == 31)
                         {
-                            string sBinario2 = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
-                            this.iNumeroSerie = Convert.ToInt64(sBinario2, 2);
+                            string sBinario = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
 
                             // The year is "20" followed by the decimal text of byte 9, so 24 gives
                             // 2024. Byte 8 is the month and byte 7 the day, and both dates get the
@@ -425,14 +425,14 @@ namespace pelveRel.Classes
                                 this.sSoftwareVersion = Convert.ToInt16(buffer[28]).ToString() + "." + Convert.ToInt16(buffer[27]).ToString("D2");
                             }
 
-                            string sBinario2 = string.Empty;
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[34]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[33]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[32]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[31]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[30]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[29]), 2).PadLeft(8, '0');
-                            this.iNumeroSerie = Convert.ToInt64(sBinario2, 2);
+                            string sBinario = string.Empty;
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[34]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[33]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[32]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[31]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[30]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[29]), 2).PadLeft(8, '0');
+                            this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
                         }
                     }
                     break;
@@ -568,10 +568,10 @@ namespace pelveRel.Classes
                     {
                         if (buffer.Length == 31)
                         {
-                            string sBinario2 = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBinario2 += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
-                            this.iNumeroSerie = Convert.ToInt64(sBinario2, 2);
+                            string sBinario = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
 
                             int iAno = Convert.ToInt16("20" + Convert.ToString(buffer[9]));
                             this.dCalibragem = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
