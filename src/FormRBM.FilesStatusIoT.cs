@@ -55,7 +55,7 @@ namespace pelveRel
 
             int[] id = { 1 };
             // The product code is padded to five digits. For example, "42" becomes "PA00042".
-            string sProduto = "PA" + lblCodigoProduto.Text.ToString().PadLeft(5, '0');
+            string sProduto = "PA" + lblCodigoProduto.Text.PadLeft(5, '0');
 
             // The default name has the form "JF" + yymmdd + "-PC" + "PA" + five-digit product code
             // + ".RBM".
@@ -70,9 +70,6 @@ namespace pelveRel
                     case 1: // RBM
                         if (saveFileDialog1.FileName != string.Empty)
                         {
-                            JObject jsFormato = new JObject();
-                            JObject jsValores = new JObject();
-
                             // The version fields are rounded to two decimals with midpoints going
                             // away from zero. For example, 1.125 becomes 1.13.
                             jsDataSet = new ClassJSON_DataSet()
@@ -98,8 +95,8 @@ namespace pelveRel
                             this.ds.AcceptChanges();
                             string sJsonResultado2 = Newtonsoft.Json.JsonConvert.SerializeObject(ds, Newtonsoft.Json.Formatting.Indented);
 
-                            jsFormato = JObject.Parse(sJsonResultado1);
-                            jsValores = JObject.Parse(sJsonResultado2);
+                            JObject jsFormato = JObject.Parse(sJsonResultado1);
+                            JObject jsValores = JObject.Parse(sJsonResultado2);
 
                             // The Identity object ends up beside the DataSet's table arrays at the
                             // top level. The loader needs both: "{" as the first character to
@@ -318,7 +315,7 @@ namespace pelveRel
             {
                 // Only the stack trace is logged, not the exception message.
                 sMsg = "Error: ".PadRight(100, '-') + System.Environment.NewLine;
-                sMsg += ex.StackTrace.ToString();
+                sMsg += ex.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }
@@ -427,7 +424,7 @@ namespace pelveRel
             catch(Exception ex) 
             {
                 sMsg = "Details: ".PadRight(100, '-') + System.Environment.NewLine;
-                sMsg += ex.StackTrace.ToString();
+                sMsg += ex.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }
@@ -605,7 +602,7 @@ namespace pelveRel
             catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
+                sMsg += ex.StackTrace + Environment.NewLine;
                 cm.Make_Exception_Log_Save(sMsg);
                 return 0;
             }
@@ -831,7 +828,7 @@ namespace pelveRel
             catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString();
+                sMsg += ex.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }

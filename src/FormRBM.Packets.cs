@@ -72,9 +72,9 @@ namespace pelveRel
                         {
                             // The serial number is bytes 4..6, most significant first. For example
                             // 0x01, 0x02, 0x03 gives 66051.
-                            string sBit = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBit = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
                             // The date text is built as byte7/byte8/byte9 (day, month, year) and
@@ -98,20 +98,20 @@ namespace pelveRel
                                 if (iCommand == 9)
                                     sFirmwareVersion = buffer[10] + "." + buffer[11];
 
-                                iModoTransmissao = Convert.ToInt16(buffer[14]);
+                                iModoTransmissao = buffer[14];
                             }
                         }
                         if (buffer.Length == 31)
                         {
-                            string sBit = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBit = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
                             dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
                             dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
 
-                            iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            iModoTransmissao = buffer[10];
                             // Hardware and firmware bytes are printed in hex. For example 0x10 and
                             // 0x02 give "10.2".
                             sHardwareVersion = buffer[11].ToString("X") + "." + buffer[12].ToString("X");
@@ -119,34 +119,34 @@ namespace pelveRel
 
                             if (iEquipamento == 131)
                             {
-                                iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                iArrayOpcoes[1] = Convert.ToInt16(buffer[16]);
-                                iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                iArrayOpcoes[3] = Convert.ToInt16(buffer[18]);
-                                iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                iArrayOpcoes[5] = Convert.ToInt16(buffer[20]);
-                                iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
-                                iArrayOpcoes[10] = Convert.ToInt16(buffer[25]);
-                                iArrayOpcoes[11] = Convert.ToInt16(buffer[26]);
-                                iArrayOpcoes[12] = Convert.ToInt16(buffer[27]);
-                                iArrayOpcoes[13] = Convert.ToInt16(buffer[28]);
+                                iArrayOpcoes[0] = buffer[15];
+                                iArrayOpcoes[1] = buffer[16];
+                                iArrayOpcoes[2] = buffer[17];
+                                iArrayOpcoes[3] = buffer[18];
+                                iArrayOpcoes[4] = buffer[19];
+                                iArrayOpcoes[5] = buffer[20];
+                                iArrayOpcoes[6] = buffer[21];
+                                iArrayOpcoes[7] = buffer[22];
+                                iArrayOpcoes[8] = buffer[23];
+                                iArrayOpcoes[9] = buffer[24];
+                                iArrayOpcoes[10] = buffer[25];
+                                iArrayOpcoes[11] = buffer[26];
+                                iArrayOpcoes[12] = buffer[27];
+                                iArrayOpcoes[13] = buffer[28];
                             }
                             sSoftwareVersion = iArrayOpcoes[12] + "." + iArrayOpcoes[13];
                         }
 
                         if (buffer.Length == 37)
                         {
-                            string sBit = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBit = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             iNumeroSerie = Convert.ToInt32(sBit, 2);
 
                             dCalibragem = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
                             dFabricacao = Convert.ToDateTime(buffer[7] + "/" + buffer[8] + "/" + buffer[9], CultureInfo.GetCultureInfo("pt-BR"));
-                            iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            iModoTransmissao = buffer[10];
                             // In the 37-byte form each version pair is read high byte second. Byte
                             // 12 is the major part and byte 11 the minor part.
                             sHardwareVersion = buffer[12].ToString("X") + "." + buffer[11].ToString("X");
@@ -154,20 +154,20 @@ namespace pelveRel
 
                             if (iEquipamento == 131 || iEquipamento == 132)
                             {
-                                iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                iArrayOpcoes[1] = Convert.ToInt16(buffer[16]);
-                                iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                iArrayOpcoes[3] = Convert.ToInt16(buffer[18]);
-                                iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                iArrayOpcoes[5] = Convert.ToInt16(buffer[20]);
-                                iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
-                                iArrayOpcoes[10] = Convert.ToInt16(buffer[25]);
-                                iArrayOpcoes[11] = Convert.ToInt16(buffer[26]);
-                                iArrayOpcoes[12] = Convert.ToInt16(buffer[27]);
-                                iArrayOpcoes[13] = Convert.ToInt16(buffer[28]);
+                                iArrayOpcoes[0] = buffer[15];
+                                iArrayOpcoes[1] = buffer[16];
+                                iArrayOpcoes[2] = buffer[17];
+                                iArrayOpcoes[3] = buffer[18];
+                                iArrayOpcoes[4] = buffer[19];
+                                iArrayOpcoes[5] = buffer[20];
+                                iArrayOpcoes[6] = buffer[21];
+                                iArrayOpcoes[7] = buffer[22];
+                                iArrayOpcoes[8] = buffer[23];
+                                iArrayOpcoes[9] = buffer[24];
+                                iArrayOpcoes[10] = buffer[25];
+                                iArrayOpcoes[11] = buffer[26];
+                                iArrayOpcoes[12] = buffer[27];
+                                iArrayOpcoes[13] = buffer[28];
                             }
                             sSoftwareVersion = iArrayOpcoes[13] + "." + iArrayOpcoes[12];
                         }
@@ -187,7 +187,7 @@ namespace pelveRel
                         Array.Clear(sBufferIn, 0, 50);
                         // A reply for a different equipment code stops decoding. The checksum is
                         // still checked below.
-                        if (EQUIPMENT != Convert.ToInt16(buffer[3]))
+                        if (EQUIPMENT != buffer[3])
                         {
                             break;
                         }
@@ -198,10 +198,10 @@ namespace pelveRel
                         if (ftSoftwareVersion >= 4)
                             sFirmwareVersion = buffer[5] + "." + buffer[4];
 
-                        sBuffer = Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                        sBuffer = Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                         sBufferIn[0] = Convert.ToInt16(sBuffer, 2).ToString();
 
-                        sBuffer = Convert.ToString(Convert.ToInt16(buffer[7]), 2).PadLeft(8, '0');
+                        sBuffer = Convert.ToString(buffer[7], 2).PadLeft(8, '0');
                         sBufferIn[1] = Convert.ToInt16(sBuffer, 2).ToString();
                     }
                     break;
@@ -266,9 +266,9 @@ namespace pelveRel
                     {
                         if (buffer.Length == 31)
                         {
-                            string sBit = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBit = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             // Three bytes, most significant first. Int64 matches the six-byte form
                             // below.
                             iNumeroSerie = Convert.ToInt64(sBit, 2);
@@ -282,7 +282,7 @@ namespace pelveRel
                             dCalibragem = new DateTime(year, buffer[8], buffer[7]);
                             dFabricacao = new DateTime(year, buffer[8], buffer[7]);
 
-                            iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            iModoTransmissao = buffer[10];
                             // The minor part is padded to two digits. For example 1 and 5 give
                             // "1.05".
                             sHardwareVersion = buffer[12] + "." + buffer[11].ToString("D2");
@@ -292,24 +292,24 @@ namespace pelveRel
                             {
                                 // The product code concatenates the even option bytes 15, 17, 19
                                 // and 21 as decimal text with no separators.
-                                sProductCode = Convert.ToInt16(buffer[15]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[17]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[19]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[21]).ToString();
+                                sProductCode = buffer[15].ToString();
+                                sProductCode += buffer[17].ToString();
+                                sProductCode += buffer[19].ToString();
+                                sProductCode += buffer[21].ToString();
 
-                                iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
+                                iArrayOpcoes[0] = buffer[15];
+                                iArrayOpcoes[2] = buffer[17];
+                                iArrayOpcoes[4] = buffer[19];
+                                iArrayOpcoes[6] = buffer[21];
+                                iArrayOpcoes[7] = buffer[22];
+                                iArrayOpcoes[8] = buffer[23];
+                                iArrayOpcoes[9] = buffer[24];
 
                                 // The password is two bytes with byte 26 high. For example 0x04
                                 // and 0xD2 give "1234".
                                 sPassword = Convert.ToInt32(Convert.ToString(buffer[26], 2).PadLeft(8, '0') + Convert.ToString(buffer[25], 2).PadLeft(8, '0'), 2).ToString();
 
-                                sSoftwareVersion = Convert.ToInt16(buffer[28]) + "." + Convert.ToInt16(buffer[27]).ToString("D2");
+                                sSoftwareVersion = buffer[28] + "." + buffer[27].ToString("D2");
                             }
                         }
                         if (buffer.Length == 37)
@@ -317,12 +317,12 @@ namespace pelveRel
                             string sBit = string.Empty;
                             // The six-byte serial number is stored least significant first at
                             // 29..34, so it is read from 34 down to 29.
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[34]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[33]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[32]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[31]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[30]), 2).PadLeft(8, '0');
-                            sBit += Convert.ToString(Convert.ToInt16(buffer[29]), 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[34], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[33], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[32], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[31], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[30], 2).PadLeft(8, '0');
+                            sBit += Convert.ToString(buffer[29], 2).PadLeft(8, '0');
 
                             iNumeroSerie = Convert.ToInt64(sBit, 2);
 
@@ -330,28 +330,28 @@ namespace pelveRel
 
                             dCalibragem = new DateTime(year, buffer[8], buffer[7]);
                             dFabricacao = new DateTime(year, buffer[8], buffer[7]);
-                            iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            iModoTransmissao = buffer[10];
                             sHardwareVersion = buffer[12] + "." + buffer[11].ToString("D2");
                             sFirmwareVersion = buffer[14] + "." + buffer[13].ToString("D2");
 
                             if (iEquipamento == iEquipmentNumber)
                             {
-                                sProductCode = Convert.ToInt16(buffer[15]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[17]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[19]).ToString();
-                                sProductCode += Convert.ToInt16(buffer[21]).ToString();
+                                sProductCode = buffer[15].ToString();
+                                sProductCode += buffer[17].ToString();
+                                sProductCode += buffer[19].ToString();
+                                sProductCode += buffer[21].ToString();
 
-                                iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
+                                iArrayOpcoes[0] = buffer[15];
+                                iArrayOpcoes[2] = buffer[17];
+                                iArrayOpcoes[4] = buffer[19];
+                                iArrayOpcoes[6] = buffer[21];
+                                iArrayOpcoes[7] = buffer[22];
+                                iArrayOpcoes[8] = buffer[23];
+                                iArrayOpcoes[9] = buffer[24];
 
                                 sPassword = Convert.ToInt32(Convert.ToString(buffer[26], 2).PadLeft(8, '0') + Convert.ToString(buffer[25], 2).PadLeft(8, '0'), 2).ToString();
 
-                                sSoftwareVersion = Convert.ToInt16(buffer[28]) + "." + Convert.ToInt16(buffer[27]).ToString("D2");
+                                sSoftwareVersion = buffer[28] + "." + buffer[27].ToString("D2");
                             }
                         }
                     }
@@ -443,7 +443,7 @@ namespace pelveRel
             // Convert.ToInt32 rounds to the nearest integer, with ties to even.
             int iInTheValuePlus = Convert.ToInt32(Convert.ToDouble(dbValue) * Math.Pow(10, iDecimalPlaces)) + iPlus1000;
             string strInTheValuePlusBin = Convert.ToString(iInTheValuePlus, 2).PadLeft(8, '0');
-            dtrReturn[0] = Convert.ToInt32(dtValues.Rows.Count) + 1;
+            dtrReturn[0] = dtValues.Rows.Count + 1;
             dtrReturn[1] = dbValue.ToString();
             dtrReturn[2] = iPlus1000;
             dtrReturn[3] = iDecimalPlaces;
@@ -463,7 +463,7 @@ namespace pelveRel
             // Keeps only the low 16 bits. For example 70000 (17 bits) keeps 4464.
             if (strInTheValuePlusBin.Length > 16)
                 strInTheValuePlusBin = strInTheValuePlusBin.Substring(strInTheValuePlusBin.Length - 16, 16);
-            dtrReturn[0] = Convert.ToInt32(dtValues.Rows.Count) + 1;
+            dtrReturn[0] = dtValues.Rows.Count + 1;
             dtrReturn[1] = dbValue.ToString();
             dtrReturn[2] = iPlus1000;
             dtrReturn[3] = iDecimalPlaces;
@@ -571,7 +571,7 @@ namespace pelveRel
                     catch (Exception err)
                     {
                         sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                        sMsg += err.StackTrace.ToString();
+                        sMsg += err.StackTrace;
                         cm.Make_Exception_Log_Save(sender, sMsg);
                         // A failed open or write ends all retries at once.
                         return;
@@ -633,7 +633,7 @@ namespace pelveRel
             get
             {
                 // Shows the OS bitness only when the app was not installed by network deployment.
-                string bit = Environment.Is64BitOperatingSystem.ToString() == "True" ? "64bit" : "32bit";
+                string bit = Environment.Is64BitOperatingSystem ? "64bit" : "32bit";
 
                 if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
                 {
@@ -676,7 +676,7 @@ namespace pelveRel
             catch (Exception err)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += err.StackTrace.ToString();
+                sMsg += err.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }
@@ -705,7 +705,7 @@ namespace pelveRel
             catch (Exception err)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += err.StackTrace.ToString();
+                sMsg += err.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }
@@ -734,7 +734,7 @@ namespace pelveRel
             catch (Exception err)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += err.StackTrace.ToString();
+                sMsg += err.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }

@@ -56,7 +56,7 @@ namespace pelveRel
                         catch (Exception e)
                         {
                             sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                            sMsg += e.StackTrace.ToString();
+                            sMsg += e.StackTrace;
                             cm.Make_Exception_Log_Save(sMsg); mySerialPort.Close(); return iSeqOK;
                         }
 
@@ -231,7 +231,7 @@ namespace pelveRel
             catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
+                sMsg += ex.StackTrace + Environment.NewLine;
                 cm.Make_Exception_Log_Save(sender, sMsg);
                 if (mySerialPort.IsOpen) { mySerialPort.Close(); }
             }
@@ -246,7 +246,7 @@ namespace pelveRel
         {
 
             Cursor.Current = Cursors.WaitCursor;
-            if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name.ToString() == "btnRX")
+            if (sender.GetType() == typeof(ToolStripButton) && ((ToolStripButton)sender).Name == "btnRX")
             {
                 iCommand = 2; 
                 iLineNumbersForExtraction = 1;
@@ -255,7 +255,7 @@ namespace pelveRel
                 if (makeConnectionTX(sender) == 0) return;
                 iTransmissionOrFile = 1;
             }
-            if (sender.GetType() == typeof(ToolStripMenuItem) && ((ToolStripMenuItem)sender).Name.ToString() == "miFileOpen")
+            if (sender.GetType() == typeof(ToolStripMenuItem) && ((ToolStripMenuItem)sender).Name == "miFileOpen")
             {
                 iTransmissionOrFile = 2;
             }
@@ -298,9 +298,9 @@ namespace pelveRel
                 // Relay modes are bits of the first value. Bit 0 is relay 1 and bit 1 is relay 2.
                 // For example, value 2 gives "00000010": relay 1 off and relay 2 on. Substring
                 // index 7 of the padded string is bit 0.
-                rdbOnRL1.Checked = Convert.ToString(Convert.ToInt64(dv[0]["VL"]), 2).ToString().PadLeft(8, '0').Substring(7, 1) == "1" ? true : false;
+                rdbOnRL1.Checked = Convert.ToString(Convert.ToInt64(dv[0]["VL"]), 2).PadLeft(8, '0').Substring(7, 1) == "1";
                 rdbOffRL1.Checked = !rdbOnRL1.Checked;
-                rdbOnRL2.Checked = Convert.ToString(Convert.ToInt64(dv[0]["VL"]), 2).ToString().PadLeft(8, '0').Substring(6, 1) == "1" ? true : false;
+                rdbOnRL2.Checked = Convert.ToString(Convert.ToInt64(dv[0]["VL"]), 2).PadLeft(8, '0').Substring(6, 1) == "1";
                 rdbOffRL2.Checked = !rdbOnRL2.Checked;
 
                 // The address is limited to the range 0 to 254 before it is assigned. This avoids
@@ -310,14 +310,14 @@ namespace pelveRel
                 // change.
                 nudERS_ValueChanged(sender, e);
 
-                rdbMDB.Checked = Convert.ToInt64(dv[2]["VL"]) == 1 ? true : false;
+                rdbMDB.Checked = Convert.ToInt64(dv[2]["VL"]) == 1;
                 rdbDNP.Checked = !rdbMDB.Checked;
                 // Parity and speed come back as the raw combo indexes. A value outside the item
                 // list throws here.
                 cmbParidade.SelectedIndex = Convert.ToInt32(dv[3]["VL"]);
                 cmbVCS.SelectedIndex = Convert.ToInt32(dv[4]["VL"]);
 
-                rdbPCAPOn.Checked = Convert.ToInt64(dv[5]["VL"]) == 1 ? true : false;
+                rdbPCAPOn.Checked = Convert.ToInt64(dv[5]["VL"]) == 1;
                 rdbPCAPOff.Checked = !rdbPCAPOn.Checked;
 
                 // The password is rebuilt from two bytes, high byte first. For example, values 4
@@ -351,12 +351,12 @@ namespace pelveRel
                 bDataLoaded = true;
                 spSucess.Play();
                 string sMsg = ClassLanguages.RetornaMensagem("TransmissaoSucessoRecebida");
-                MessageBox.Show($"     " + sMsg, ClassLanguages.RetornaMensagem("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("     " + sMsg, ClassLanguages.RetornaMensagem("Informacao"), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else
             {
                 string sMsg = ClassLanguages.RetornaMensagem("NenhumSucesso");
-                MessageBox.Show($"     " + sMsg, ClassLanguages.RetornaMensagem("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("     " + sMsg, ClassLanguages.RetornaMensagem("Atencao"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             Cursor.Current = Cursors.Default;
 
@@ -396,7 +396,7 @@ namespace pelveRel
 
             for (int i = iStart; i < iEnd; i++)
             {
-                sRet += listData[i].ToString() + (i + 1 == iEnd ? "" : ".");
+                sRet += listData[i] + (i + 1 == iEnd ? "" : ".");
             }
 
             return sRet;
@@ -615,7 +615,7 @@ namespace pelveRel
             catch (Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString();
+                sMsg += ex.StackTrace;
                 cm.Make_Exception_Log_Save(sender, sMsg);
                 if (csvWriter != null) csvWriter.Close();
             }
@@ -735,7 +735,7 @@ namespace pelveRel
 
             // IDs are 1-based and follow the current row count, so the row must be added before
             // the next call.
-            rec[0] = Convert.ToInt16(dt.Rows.Count) + 1;
+            rec[0] = dt.Rows.Count + 1;
             rec[1] = dValue.ToString();
             rec[2] = iPlus1000;
             rec[3] = iDecimalPlaces;
@@ -777,29 +777,29 @@ namespace pelveRel
             dtPara.Rows.Add(10, "", "", "", "");
 
             dtPara.Rows.Add(11, "", "", mTR("ConfiguracaoRS485"), "");
-            dtPara.Rows.Add(12, "", "", "   " + mTR("ProtocoloComunicacao"), Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dtPara.Rows.Add(12, "", "", "   " + mTR("ProtocoloComunicacao"), rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
 
             string sVelocidadeComunicacaoSerial = "";
             // The speed labels depend on this table's combo order: index 1 is 2400 bps and index 6
             // is 57600 bps.
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 0) sVelocidadeComunicacaoSerial = mTR("Automatico");
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 1) sVelocidadeComunicacaoSerial = "2400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 2) sVelocidadeComunicacaoSerial = "4800 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 3) sVelocidadeComunicacaoSerial = "9600 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 4) sVelocidadeComunicacaoSerial = "19200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 5) sVelocidadeComunicacaoSerial = "38400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 6) sVelocidadeComunicacaoSerial = "57600 bps";
+            if (cmbVCS.SelectedIndex == 0) sVelocidadeComunicacaoSerial = mTR("Automatico");
+            if (cmbVCS.SelectedIndex == 1) sVelocidadeComunicacaoSerial = "2400 bps";
+            if (cmbVCS.SelectedIndex == 2) sVelocidadeComunicacaoSerial = "4800 bps";
+            if (cmbVCS.SelectedIndex == 3) sVelocidadeComunicacaoSerial = "9600 bps";
+            if (cmbVCS.SelectedIndex == 4) sVelocidadeComunicacaoSerial = "19200 bps";
+            if (cmbVCS.SelectedIndex == 5) sVelocidadeComunicacaoSerial = "38400 bps";
+            if (cmbVCS.SelectedIndex == 6) sVelocidadeComunicacaoSerial = "57600 bps";
 
             dtPara.Rows.Add(13, "", "", "   " + mTR("VelocidadeComunicacaoSerial"), sVelocidadeComunicacaoSerial);
-            dtPara.Rows.Add(14, "", "", "   " + mTR("ProtecaoContraAlteracaoParametros"), Convert.ToBoolean(rdbPCAPOn.Checked) ? mTR("Habilitado") : mTR("Desabilitado"));
+            dtPara.Rows.Add(14, "", "", "   " + mTR("ProtecaoContraAlteracaoParametros"), rdbPCAPOn.Checked ? mTR("Habilitado") : mTR("Desabilitado"));
             // Address 0 is shown as off.
             dtPara.Rows.Add(15, "", "", "   " + mTR("EnderecoRedeSerial"), nudERS.Value == 0 ? mTR("Desligado") : nudERS.Value.ToString());
 
             string sParidadeProtocoloComunicacao = "";
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 0) sParidadeProtocoloComunicacao = mTR("Nenhuma");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 1) sParidadeProtocoloComunicacao = mTR("Par");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 2) sParidadeProtocoloComunicacao = mTR("Impar");
+            if (cmbParidade.SelectedIndex == 0) sParidadeProtocoloComunicacao = mTR("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) sParidadeProtocoloComunicacao = mTR("Par");
+            if (cmbParidade.SelectedIndex == 2) sParidadeProtocoloComunicacao = mTR("Impar");
 
             dtPara.Rows.Add(16, "", "", "   " + mTR("ParidadeProtocoloComunicacao"), sParidadeProtocoloComunicacao);
             dtPara.Rows.Add(17, "", "", "   " + mTR("LembreteSenha"), txtPassword.Text);
@@ -822,25 +822,25 @@ namespace pelveRel
 
 
             string sVelocidadeComunicacaoSerial = "";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 0) sVelocidadeComunicacaoSerial = ClassLanguages.RetornaMensagem("Automatico");
+            if (cmbVCS.SelectedIndex == 0) sVelocidadeComunicacaoSerial = ClassLanguages.RetornaMensagem("Automatico");
             // This table lists speeds from 1200 bps, one index lower than the other two tables for
             // the same combo index.
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 1) sVelocidadeComunicacaoSerial = "1200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 2) sVelocidadeComunicacaoSerial = "2400 bps"; 
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 3) sVelocidadeComunicacaoSerial = "4800 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 4) sVelocidadeComunicacaoSerial = "9600 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 5) sVelocidadeComunicacaoSerial = "19200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 6) sVelocidadeComunicacaoSerial = "38400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 7) sVelocidadeComunicacaoSerial = "57600 bps";
+            if (cmbVCS.SelectedIndex == 1) sVelocidadeComunicacaoSerial = "1200 bps";
+            if (cmbVCS.SelectedIndex == 2) sVelocidadeComunicacaoSerial = "2400 bps"; 
+            if (cmbVCS.SelectedIndex == 3) sVelocidadeComunicacaoSerial = "4800 bps";
+            if (cmbVCS.SelectedIndex == 4) sVelocidadeComunicacaoSerial = "9600 bps";
+            if (cmbVCS.SelectedIndex == 5) sVelocidadeComunicacaoSerial = "19200 bps";
+            if (cmbVCS.SelectedIndex == 6) sVelocidadeComunicacaoSerial = "38400 bps";
+            if (cmbVCS.SelectedIndex == 7) sVelocidadeComunicacaoSerial = "57600 bps";
 
             dtPara.Rows.Add(11, "VCS", "---", "Velocidade da Comunicação Serial", sVelocidadeComunicacaoSerial);
             dtPara.Rows.Add(12, "ERS", "---", "Endereço de Rede Serial.", nudERS.Value.ToString());
-            dtPara.Rows.Add(13, "PROT", "---", "Protocolo de comunicação", Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dtPara.Rows.Add(13, "PROT", "---", "Protocolo de comunicação", rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
             string sParidadeProtocoloComunicacao = "";
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 0) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Nenhuma");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 1) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Par");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 2) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Impar");
+            if (cmbParidade.SelectedIndex == 0) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Par");
+            if (cmbParidade.SelectedIndex == 2) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Impar");
 
             dtPara.Rows.Add(14, "PARI", "---", "Paridade no protocolo de comunicação", sParidadeProtocoloComunicacao);
         
@@ -869,27 +869,27 @@ namespace pelveRel
             dtPara.Rows.Add(10, "", "", "", "");
 
             dtPara.Rows.Add(11, "", "", "RS-485 settings", "");
-            dtPara.Rows.Add(12, "", "", "   Communication Protocol", Convert.ToBoolean(rdbDNP.Checked) ? "DNP3.0" : "MODBUS");
+            dtPara.Rows.Add(12, "", "", "   Communication Protocol", rdbDNP.Checked ? "DNP3.0" : "MODBUS");
 
 
             string sVelocidadeComunicacaoSerial = "";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 0) sVelocidadeComunicacaoSerial = ClassLanguages.RetornaMensagem("Automatico");
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 1) sVelocidadeComunicacaoSerial = "2400 bps"; 
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 2) sVelocidadeComunicacaoSerial = "4800 bps"; 
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 3) sVelocidadeComunicacaoSerial = "9600 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 4) sVelocidadeComunicacaoSerial = "19200 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 5) sVelocidadeComunicacaoSerial = "38400 bps";
-            if (Convert.ToInt32(cmbVCS.SelectedIndex) == 6) sVelocidadeComunicacaoSerial = "57600 bps";
+            if (cmbVCS.SelectedIndex == 0) sVelocidadeComunicacaoSerial = ClassLanguages.RetornaMensagem("Automatico");
+            if (cmbVCS.SelectedIndex == 1) sVelocidadeComunicacaoSerial = "2400 bps"; 
+            if (cmbVCS.SelectedIndex == 2) sVelocidadeComunicacaoSerial = "4800 bps"; 
+            if (cmbVCS.SelectedIndex == 3) sVelocidadeComunicacaoSerial = "9600 bps";
+            if (cmbVCS.SelectedIndex == 4) sVelocidadeComunicacaoSerial = "19200 bps";
+            if (cmbVCS.SelectedIndex == 5) sVelocidadeComunicacaoSerial = "38400 bps";
+            if (cmbVCS.SelectedIndex == 6) sVelocidadeComunicacaoSerial = "57600 bps";
 
             dtPara.Rows.Add(13, "", "---", "   Communication Speed Serial", sVelocidadeComunicacaoSerial);
             
-            dtPara.Rows.Add(14, "", "---", "   Protection against changing parameters", Convert.ToBoolean(rdbPCAPOn.Checked) ? ClassLanguages.RetornaMensagem("Habilitado") : ClassLanguages.RetornaMensagem("Desabilitado"));
+            dtPara.Rows.Add(14, "", "---", "   Protection against changing parameters", rdbPCAPOn.Checked ? ClassLanguages.RetornaMensagem("Habilitado") : ClassLanguages.RetornaMensagem("Desabilitado"));
             dtPara.Rows.Add(15, "", "---", "   Serial Network Address", nudERS.Value == 0 ? "Off" : nudERS.Value.ToString());
 
             string sParidadeProtocoloComunicacao = "";
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 0) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Nenhuma");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 1) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Par");
-            if (Convert.ToInt32(cmbParidade.SelectedIndex) == 2) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Impar");
+            if (cmbParidade.SelectedIndex == 0) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Nenhuma");
+            if (cmbParidade.SelectedIndex == 1) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Par");
+            if (cmbParidade.SelectedIndex == 2) sParidadeProtocoloComunicacao = ClassLanguages.RetornaMensagem("Impar");
 
             dtPara.Rows.Add(16, "", "---", "   Parity in the communication protocol", sParidadeProtocoloComunicacao);
             dtPara.Rows.Add(17, "", "---", "   Password reminder", txtPassword.Text);

@@ -569,7 +569,7 @@ namespace pelveRel
             catch (System.Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
+                sMsg += ex.StackTrace + Environment.NewLine;
                 cm.Make_Exception_Log_Save_NoShow("CheckTheSerialPorts()", sMsg);
             }
             finally
@@ -623,7 +623,7 @@ namespace pelveRel
             catch (System.Exception ex)
             {
                 sMsg = "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString() + Environment.NewLine;
+                sMsg += ex.StackTrace + Environment.NewLine;
                 cm.Make_Exception_Log_Save(sender, sMsg);
             }
         }

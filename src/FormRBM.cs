@@ -495,10 +495,10 @@ namespace pelveRel
             // This maps a count of decimal places to a scale factor. For example, a raw value of
             // 1234 with 2 places becomes 1234 × 0.01 = 12.34. Only keys 0 to 3 exist, and Add
             // throws on a repeated key, so this block must run only once per form instance.
-            dicCasasDecimais.Add(0, Convert.ToDecimal(1));
-            dicCasasDecimais.Add(1, Convert.ToDecimal(0.1));
-            dicCasasDecimais.Add(2, Convert.ToDecimal(0.01));
-            dicCasasDecimais.Add(3, Convert.ToDecimal(0.001));
+            dicCasasDecimais.Add(0, 1m);
+            dicCasasDecimais.Add(1, 0.1m);
+            dicCasasDecimais.Add(2, 0.01m);
+            dicCasasDecimais.Add(3, 0.001m);
             
             // Baud rates possíveis
             dicSP.Add(1, 1200);

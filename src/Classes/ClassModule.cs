@@ -283,7 +283,7 @@ namespace pelveRel.Classes
 
                 string sMsg = string.Empty;
                 sMsg += "Error: ".PadRight(100, '-') + Environment.NewLine;
-                sMsg += ex.StackTrace.ToString();
+                sMsg += ex.StackTrace;
                 this.Make_Exception_Log_Save(sMsg);
             }
 
@@ -350,9 +350,9 @@ namespace pelveRel.Classes
                         // significant first. For example 0x01, 0x02, 0x03 gives 66051.
                         if (buffer.Length == 31)
                         {
-                            string sBinario = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBinario = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
 
                             // The year is "20" followed by the decimal text of byte 9, so 24 gives
@@ -361,7 +361,7 @@ namespace pelveRel.Classes
                             int iAno = Convert.ToInt16("20" + Convert.ToString(buffer[9]));
                             this.dCalibragem = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
                             this.dFabricacao = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
-                            this.iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            this.iModoTransmissao = buffer[10];
                             // Major version comes from the higher byte and minor from the lower,
                             // padded to two digits. For example 1 and 5 give "1.05".
                             this.sHardwareVersion = buffer[12].ToString() + "." + buffer[11].ToString("D2");
@@ -372,25 +372,25 @@ namespace pelveRel.Classes
                                 // The product code is the unpadded decimal text of bytes 15, 17,
                                 // 19 and 21 joined together. For example 1, 12 and 3 read as
                                 // "1123", so the parts cannot be split apart again.
-                                this.sProductCode = Convert.ToInt16(buffer[15]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[17]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[19]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[21]).ToString();
+                                this.sProductCode = buffer[15].ToString();
+                                this.sProductCode += buffer[17].ToString();
+                                this.sProductCode += buffer[19].ToString();
+                                this.sProductCode += buffer[21].ToString();
 
                                 // The option slots follow the byte positions they come from, so
                                 // slots 1, 3 and 5 stay as they were.
-                                this.iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                this.iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                this.iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                this.iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                this.iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                this.iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                this.iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
+                                this.iArrayOpcoes[0] = buffer[15];
+                                this.iArrayOpcoes[2] = buffer[17];
+                                this.iArrayOpcoes[4] = buffer[19];
+                                this.iArrayOpcoes[6] = buffer[21];
+                                this.iArrayOpcoes[7] = buffer[22];
+                                this.iArrayOpcoes[8] = buffer[23];
+                                this.iArrayOpcoes[9] = buffer[24];
 
                                 // The access code is a 16-bit value with byte 26 high and byte 25
                                 // low. For example 0x12 and 0x34 give 4660.
                                 this.sPassword = Convert.ToInt32(Convert.ToString(buffer[26], 2).PadLeft(8, '0') + Convert.ToString(buffer[25], 2).PadLeft(8, '0'), 2).ToString();
-                                this.sSoftwareVersion = Convert.ToInt16(buffer[28]).ToString() + "." + Convert.ToInt16(buffer[27]).ToString("D2");
+                                this.sSoftwareVersion = buffer[28].ToString() + "." + buffer[27].ToString("D2");
                             }
 
                         }
@@ -401,37 +401,37 @@ namespace pelveRel.Classes
                             int iAno = Convert.ToInt16("20" + Convert.ToString(buffer[9]));
                             this.dCalibragem = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
                             this.dFabricacao = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
-                            this.iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            this.iModoTransmissao = buffer[10];
                             this.sHardwareVersion = buffer[12].ToString() + "." + buffer[11].ToString("D2");
                             this.sFirmwareVersion = buffer[14].ToString() + "." + buffer[13].ToString("D2");
 
                             if (iEquipamento == 131 || iEquipamento == 132)
                             {
-                                this.sProductCode = Convert.ToInt16(buffer[15]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[17]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[19]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[21]).ToString();
+                                this.sProductCode = buffer[15].ToString();
+                                this.sProductCode += buffer[17].ToString();
+                                this.sProductCode += buffer[19].ToString();
+                                this.sProductCode += buffer[21].ToString();
 
-                                this.iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                this.iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                this.iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                this.iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                this.iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                this.iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                this.iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
+                                this.iArrayOpcoes[0] = buffer[15];
+                                this.iArrayOpcoes[2] = buffer[17];
+                                this.iArrayOpcoes[4] = buffer[19];
+                                this.iArrayOpcoes[6] = buffer[21];
+                                this.iArrayOpcoes[7] = buffer[22];
+                                this.iArrayOpcoes[8] = buffer[23];
+                                this.iArrayOpcoes[9] = buffer[24];
 
                                 this.sPassword = Convert.ToInt32(Convert.ToString(buffer[26], 2).PadLeft(8, '0') + Convert.ToString(buffer[25], 2).PadLeft(8, '0'), 2).ToString();
 
-                                this.sSoftwareVersion = Convert.ToInt16(buffer[28]).ToString() + "." + Convert.ToInt16(buffer[27]).ToString("D2");
+                                this.sSoftwareVersion = buffer[28].ToString() + "." + buffer[27].ToString("D2");
                             }
 
                             string sBinario = string.Empty;
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[34]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[33]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[32]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[31]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[30]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[29]), 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[34], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[33], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[32], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[31], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[30], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[29], 2).PadLeft(8, '0');
                             this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
                         }
                     }
@@ -568,35 +568,35 @@ namespace pelveRel.Classes
                     {
                         if (buffer.Length == 31)
                         {
-                            string sBinario = Convert.ToString(Convert.ToInt16(buffer[4]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[5]), 2).PadLeft(8, '0');
-                            sBinario += Convert.ToString(Convert.ToInt16(buffer[6]), 2).PadLeft(8, '0');
+                            string sBinario = Convert.ToString(buffer[4], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[5], 2).PadLeft(8, '0');
+                            sBinario += Convert.ToString(buffer[6], 2).PadLeft(8, '0');
                             this.iNumeroSerie = Convert.ToInt64(sBinario, 2);
 
                             int iAno = Convert.ToInt16("20" + Convert.ToString(buffer[9]));
                             this.dCalibragem = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
                             this.dFabricacao = new DateTime(iAno, buffer[8], buffer[7], 0, 0, 0);
-                            this.iModoTransmissao = Convert.ToInt16(buffer[10]);
+                            this.iModoTransmissao = buffer[10];
                             this.sHardwareVersion = buffer[12].ToString() + "." + buffer[11].ToString("D2");
                             this.sFirmwareVersion = buffer[14].ToString() + "." + buffer[13].ToString("D2");
 
                             if (this.iEquipamento == iEquipmentNumber)
                             {
-                                this.sProductCode = Convert.ToInt16(buffer[15]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[17]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[19]).ToString();
-                                this.sProductCode += Convert.ToInt16(buffer[21]).ToString();
+                                this.sProductCode = buffer[15].ToString();
+                                this.sProductCode += buffer[17].ToString();
+                                this.sProductCode += buffer[19].ToString();
+                                this.sProductCode += buffer[21].ToString();
 
-                                this.iArrayOpcoes[0] = Convert.ToInt16(buffer[15]);
-                                this.iArrayOpcoes[2] = Convert.ToInt16(buffer[17]);
-                                this.iArrayOpcoes[4] = Convert.ToInt16(buffer[19]);
-                                this.iArrayOpcoes[6] = Convert.ToInt16(buffer[21]);
-                                this.iArrayOpcoes[7] = Convert.ToInt16(buffer[22]);
-                                this.iArrayOpcoes[8] = Convert.ToInt16(buffer[23]);
-                                this.iArrayOpcoes[9] = Convert.ToInt16(buffer[24]);
+                                this.iArrayOpcoes[0] = buffer[15];
+                                this.iArrayOpcoes[2] = buffer[17];
+                                this.iArrayOpcoes[4] = buffer[19];
+                                this.iArrayOpcoes[6] = buffer[21];
+                                this.iArrayOpcoes[7] = buffer[22];
+                                this.iArrayOpcoes[8] = buffer[23];
+                                this.iArrayOpcoes[9] = buffer[24];
 
                                 this.sPassword = Convert.ToInt32(Convert.ToString(buffer[26], 2).PadLeft(8, '0') + Convert.ToString(buffer[25], 2).PadLeft(8, '0'), 2).ToString();
-                                this.sSoftwareVersion = Convert.ToInt16(buffer[28]).ToString() + "." + Convert.ToInt16(buffer[27]).ToString("D2");
+                                this.sSoftwareVersion = buffer[28].ToString() + "." + buffer[27].ToString("D2");
                             }
                         }
                     }

@@ -72,11 +72,10 @@ namespace pelveRel.Classes
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any exception, including an invalid range assignment on the control, is
                 // swallowed. Settings applied before the failure stay on the control.
-                String s = ex.ToString();
             }
 
 
@@ -137,9 +136,8 @@ namespace pelveRel.Classes
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String s = ex.ToString();
             }
 
 
