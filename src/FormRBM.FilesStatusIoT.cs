@@ -338,7 +338,7 @@ namespace pelveRel
 
                 //Compara se o arquivo informado tem compatibilidade com o modelo...
 
-                if ((int)jsIdentity["EquipmentNumber"] == 131 || (int)jsIdentity["EquipmentNumber"] == 132)
+                if (EQUIPMENTS.Contains((int)jsIdentity["EquipmentNumber"]))
                 {
                     // The file is accepted when its product code matches the connected one, when
                     // the file is marked "UNI", or when no product code is known yet.

@@ -152,7 +152,7 @@ namespace pelveRel
                             sHardwareVersion = buffer[12].ToString("X") + "." + buffer[11].ToString("X");
                             sFirmwareVersion = buffer[14].ToString("X") + "." + buffer[13].ToString("X");
 
-                            if (iEquipamento == 131 || iEquipamento == 132)
+                            if (EQUIPMENTS.Contains(iEquipamento))
                             {
                                 iArrayOpcoes[0] = buffer[15];
                                 iArrayOpcoes[1] = buffer[16];
@@ -184,7 +184,7 @@ namespace pelveRel
                     if (iCommand == 104)
                     {
                         // Clears the response slots before they are refilled for command 104.
-                        Array.Clear(sBufferIn, 0, 50);
+                        Array.Clear(sBufferIn, 0, sBufferIn.Length);
                         // A reply for a different equipment code stops decoding. The checksum is
                         // still checked below.
                         if (EQUIPMENT != buffer[3])
@@ -538,7 +538,7 @@ namespace pelveRel
                 int iLS = Convert.ToInt16(Convert.ToString(Convert.ToInt16(sPassword), 2).PadLeft(16, '0').Substring(8, 8), 2);
                 for (int i = 0; i < 3; i++)
                 {
-                    Array.Clear(byteTX, 0, 250);
+                    Array.Clear(byteTX, 0, byteTX.Length);
                     byteTX[0] = 200;
                     byteTX[1] = 107;
                     byteTX[2] = 3;

@@ -82,7 +82,7 @@ namespace pelveRel
                                 // Only equipment codes 131 and 132 are accepted at the
                                 // identification step. Any other code leaves iSeqOK at 0 and the
                                 // loop breaks.
-                                if ((cm.IEquipamento == 131 || cm.IEquipamento == 132))
+                                if (EQUIPMENTS.Contains(cm.IEquipamento))
                                 {
                                     dCalibragem = cm.DCalibragem;
                                     sHardwareVersion = cm.SHardwareVersion;
@@ -642,7 +642,7 @@ namespace pelveRel
                 if (sBinary.Length > 8) Save8Bits(sBinary); else listDadosBinario.Add(sBinary);
             }
 
-            Array.Clear(byteTX, 0, 250);
+            Array.Clear(byteTX, 0, byteTX.Length);
             byteTX[0] = 200;
             byteTX[1] = startIndex;
             byteTX[2] = listDadosBinario.Count;

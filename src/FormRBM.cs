@@ -542,10 +542,9 @@ namespace pelveRel
             // btnPage01 below.
             pbxButtonSideTopFix.Location = new Point(12, 111);
             pbxButtonSideLeftFix.Location = new Point(9, 111);
-            // The literal 0151 is decimal 151, because C# has no octal literals. It places the
-            // bottom edge 40 px below the top edge at 111, which matches the 40 px height of the
-            // selected button.
-            pbxButtonSideBottomFix.Location = new Point(12, 0151);
+            // The bottom edge is 40 px below the top edge at 111, which matches the 40 px height
+            // of the selected button.
+            pbxButtonSideBottomFix.Location = new Point(12, 151);
             
             pbxButtonSideTopFix.BringToFront();
             pbxButtonSideLeftFix.BringToFront();

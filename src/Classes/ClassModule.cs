@@ -184,7 +184,7 @@ namespace pelveRel.Classes
 
                 for (int iLoops = 0; iLoops < 3; iLoops++)
                 {
-                    Array.Clear(byteTX, 0, 250);
+                    Array.Clear(byteTX, 0, byteTX.Length);
                     // Frame layout: 200 start byte, command, length 1, position, CRC-8 over the
                     // first four bytes, then 128 as terminator. CalcCRC never exceeds 255, so
                     // Convert.ToByte cannot overflow here.
@@ -489,7 +489,7 @@ namespace pelveRel.Classes
         {
             int iRetorno = 0; //0 NADA; 130 CAB; 24 PTAB;END 25 PTAB 4-20MA 0-10v
             sp.BaudRate = 57600;
-            Array.Clear(byteTX, 0, 250);
+            Array.Clear(byteTX, 0, byteTX.Length);
             byteTX[0] = 200;
             byteTX[1] = iComando;
             byteTX[2] = 1;
