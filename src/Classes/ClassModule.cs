@@ -542,8 +542,7 @@ namespace pelveRel.Classes
                 if (i == 2)
                     this.iNBytes = buffer[i];
 
-                // The non-short-circuit & still evaluates to the same boolean result as && here.
-                if (this.iNBytes == 0 & bInicioLeituraCRC && iCRCRecebido == -1)
+                if (this.iNBytes == 0 && bInicioLeituraCRC && iCRCRecebido == -1)
                 {
                     iCRCRecebido = buffer[i];
                     iPosicaoCRC = i;
