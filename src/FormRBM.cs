@@ -94,15 +94,15 @@ namespace pelveRel
         /// the other partial files.
         /// </summary>
         private int iTransmissionOrFile = 1;
-        private int iCommand = 00;
+        private int iCommand = 0;
         private int bytes = 0;
         private int iTimeOut = 400;
         private int iLineNumbersForExtraction = 1;
         private int iNrPorts = 0;
         private int iWhatButton = 0;
-        private int iCRCRecebido = 00;
-        private int iCRCCalculado = 00;
-        private int iID = 00;
+        private int iCRCRecebido = 0;
+        private int iCRCCalculado = 0;
+        private int iID = 0;
         private int iTypeTransmission = 1;
         private int iLineBytesForExtraction = 1;
         /// <summary>
@@ -110,7 +110,7 @@ namespace pelveRel
         /// </summary>
         private int[] byteTX = new int[250];
         private int[] dadosCRC = new int[250];
-        private int iIndex = 00;
+        private int iIndex = 0;
         private int iLP_PF_JF = 0;
 
         private List<string> listDataToRead01 = new List<string>();
